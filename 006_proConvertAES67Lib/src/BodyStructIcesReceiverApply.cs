@@ -3,10 +3,6 @@ using Newtonsoft.Json;
 
 namespace proConvertAES67Lib
 {
-    /// <summary>
-    /// The headroom key here differs from the headroom-db key in the reply, so the value cannot be
-    /// round-tripped by name.
-    /// </summary>
     public class BodyStructIcesReceiverApply
     {
         public string uid;
@@ -17,6 +13,7 @@ namespace proConvertAES67Lib
         public string room;
         [JsonProperty(PropertyName = "buffer-duration")]
         public UInt16 bufferDuration;
+        [JsonProperty(PropertyName = "headroom-db")]
         public string headroom;
     }
 }

@@ -20,7 +20,7 @@ namespace proConvertAES67Lib
     }
 
     /// <summary>
-    /// The reply key is headroom-db, but the apply body sends plain headroom.
+    /// The reply key is headroom-db, the same key the apply body sends.
     /// </summary>
     public class IcesReceiverItem
     {

@@ -541,7 +541,7 @@ namespace proConvertAES67Lib
                 contentType[i] = streams[i].contentType;
                 // The flag is parsed the same way as the other text booleans: only "True" or
                 // "true" become 1.
-                if (streams[i].isTaldevan == "True" || streams[i].isTaldevan == "true")
+                if (streams[i].isMagewell == "True" || streams[i].isMagewell == "true")
                 {
                     isTaldevan[i] = 1;
                 }
