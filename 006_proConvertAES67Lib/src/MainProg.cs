@@ -59,7 +59,8 @@ namespace proConvertAES67Lib
         private string sourceSelectUid = "";
         private string sinkSelectIdx = "";
         private string senderFindSelectName = "";
-        private string receiverFindSelectName = "";
+        // Static like Debugging: module 016 selects the found source that module 008 adds.
+        private static string receiverFindSelectName = "";
         private string sinkSourceSelectName = "";
         private string icesStreamSelectName = "";
 
