@@ -1,26 +1,8 @@
 using proConvertAES67Lib;
 
 /// <summary>Each job of the library, through MainProg's s* methods and callbacks, against the device stand-in.</summary>
-public class LibraryTests : IDisposable
+public class LibraryTests : DeviceTest
 {
-    private readonly TestDevice device = new TestDevice();
-    private readonly MainProg prog;
-
-    public LibraryTests()
-    {
-        prog = device.Login();
-    }
-
-    public void Dispose()
-    {
-        device.Dispose();
-    }
-
-    private void ApplySource(string uid, string name)
-    {
-        Assert.Equal(0, prog.sSourceApply(uid, name, 1, "239.1.2." + uid, 5004, "98", "24", "2", 16, "34"));
-    }
-
     private void ApplySink(string sinkIdx, string name, string sourceName)
     {
         Assert.Equal(0, prog.sSinkApply(sinkIdx, name, 1, sourceName, "10.0.0.5", "", "239.9.9.9", "5004", "0", "48000", "24", "2", "1", "0", 10, 20));
@@ -220,7 +202,7 @@ public class LibraryTests : IDisposable
         prog.NdiSenderInfoCallBack = arg => senders = arg;
         prog.NdiSenderFindCallBack = arg => found = arg;
         Assert.Equal(0, prog.sNdiSenderOptions("10.0.0.1"));
-        Assert.Equal(0, prog.sNdiSenderApply("1", 1, "studio", "public", 1, 0, 1, 1, 4, "239.255.0.0", "255.255.0.0", 1, "backup", "10.0.0.2:5961", 0));
+        Assert.Equal(0, prog.sNdiSenderApply("1", 1, "studio", "public", 1, 0, 1, 1, 4, "239.255.0.0", "255.255.0.0", 1, "backup", "10.0.0.2:5961", 0, 1));
         Assert.Equal(0, prog.sNdiSenderInfo());
         Assert.Equal(1, senders.GetItemCount());
         Assert.Equal("10.0.0.1", senders.discoveryServer);
@@ -234,6 +216,7 @@ public class LibraryTests : IDisposable
         Assert.Equal(0, prog.sNdiSenderInfo());
         Assert.Equal(0, prog.sNdiSenderGetEnable(0));
         Assert.Equal("public", prog.sNdiSenderGetGroup(0));
+        Assert.Equal(1, prog.sNdiSenderGetEnableLogo(0));
 
         Assert.Equal(0, prog.sNdiSenderFind());
         Assert.Equal("studio", found.ndiName[0]);
@@ -253,7 +236,7 @@ public class LibraryTests : IDisposable
         NdiReceiverFindArg found = null;
         prog.NdiReceiverInfoCallBack = arg => receivers = arg;
         prog.NdiReceiverFindCallBack = arg => found = arg;
-        Assert.Equal(0, prog.sNdiSenderApply("1", 1, "camera", "", 0, 0, 0, 0, 1, "", "", 0, "", "", 0));
+        Assert.Equal(0, prog.sNdiSenderApply("1", 1, "camera", "", 0, 0, 0, 0, 1, "", "", 0, "", "", 0, 0));
         Assert.Equal(0, prog.sNdiReceiverOptions("10.0.0.1", "studio", "10.0.0.7"));
         Assert.Equal(0, prog.sNdiReceiverApply("4", 1, 1, "desk", "camera", "127.0.0.1:5961", 1, 50, "-6"));
         Assert.Equal(0, prog.sNdiReceiverInfo());
@@ -395,7 +378,7 @@ public class LibraryTests : IDisposable
         prog.MatrixInfoCallBack = (matrixArg, uacArg, liveArg, aes67Arg) => { matrix = matrixArg; live = liveArg; aes67 = aes67Arg; };
         ApplySource("1", "aes tx");
         ApplySink("0", "aes rx", "aes tx");
-        Assert.Equal(0, prog.sNdiSenderApply("1", 1, "ndi tx", "", 0, 0, 0, 0, 1, "", "", 0, "", "", 0));
+        Assert.Equal(0, prog.sNdiSenderApply("1", 1, "ndi tx", "", 0, 0, 0, 0, 1, "", "", 0, "", "", 0, 0));
         Assert.Equal(0, prog.sSrtReceiverApply("1", 1, "srt rx", 0, "", "", "", "", "", 1400, 0, "", 0, "0"));
         Assert.Equal(0, prog.sMatrixSettings(2, 45, 1));
         Assert.Equal(0, prog.sMatrixInfo());

@@ -11,26 +11,8 @@ using UserModule_PROCONVERTAES67_SOURCEAPPLY;
 using UserModule_PROCONVERTAES67_SOURCEINFO;
 
 /// <summary>Each job of the built user modules, driven through the host side as a SIMPL program drives it.</summary>
-public class ModuleTests : IDisposable
+public class ModuleTests : DeviceTest
 {
-    private readonly TestDevice device = new TestDevice();
-    private readonly MainProg prog;
-
-    public ModuleTests()
-    {
-        prog = device.Login();
-    }
-
-    public void Dispose()
-    {
-        device.Dispose();
-    }
-
-    private void ApplySource(string uid, string name)
-    {
-        Assert.Equal(0, prog.sSourceApply(uid, name, 1, "239.1.2." + uid, 5004, "98", "24", "2", 16, "34"));
-    }
-
     [Fact]
     public void SourceApplyAppliesTheTypedSourceAndSourceInfoListsIt()
     {
@@ -178,7 +160,7 @@ public class ModuleTests : IDisposable
     public void NdiReceiverAddAppliesAFoundSourceOnlyOnceTheFindModuleSelectedIt()
     {
         // The selection is shared by every MainProg in the process, so this source has a name of its own.
-        Assert.Equal(0, prog.sNdiSenderApply("1", 1, "find me", "", 0, 0, 0, 0, 1, "", "", 0, "", "", 0));
+        Assert.Equal(0, prog.sNdiSenderApply("1", 1, "find me", "", 0, 0, 0, 0, 1, "", "", 0, "", "", 0, 0));
         SplusHost add = ModuleHost.Start<UserModuleClass_PROCONVERTAES67_NDIRECEIVERAPPLY>(device);
         add.SetInput("IS_FIND_APPLY_INPUT", "1");
         add.SetInput("NDI_NAME_APPLY_INPUT", "find me");

@@ -33,3 +33,25 @@ public sealed class TestDevice : IDisposable
         device.Stop();
     }
 }
+
+/// <summary>A test with its own device stand-in and a MainProg logged in to it.</summary>
+public abstract class DeviceTest : IDisposable
+{
+    protected readonly TestDevice device = new TestDevice();
+    protected readonly MainProg prog;
+
+    protected DeviceTest()
+    {
+        prog = device.Login();
+    }
+
+    public void Dispose()
+    {
+        device.Dispose();
+    }
+
+    protected void ApplySource(string uid, string name)
+    {
+        Assert.Equal(0, prog.sSourceApply(uid, name, 1, "239.1.2." + uid, 5004, "98", "24", "2", 16, "34"));
+    }
+}

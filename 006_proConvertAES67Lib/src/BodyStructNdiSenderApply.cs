@@ -37,5 +37,7 @@ namespace proConvertAES67Lib
         public string failoverUrl;
         [JsonProperty(PropertyName = "web-control")]
         public bool webControl;
+        [JsonProperty(PropertyName = "enable-logo")]
+        public bool enableLogo;
     }
 }

@@ -1524,7 +1524,7 @@ namespace proConvertAES67Lib
         /// <summary>
         /// Ndi sender apply API
         /// </summary>
-        private mwStatusEnum NdiSenderApply(string uid, ushort enable, string ndiName, string group, ushort enableFull, ushort discoveryServerEnable, ushort mode, ushort audioStandard, ushort multicastTtl, string multicastNetPrefix, string multicastNetmask, ushort failoverEnable, string failoverNdiName, string failoverUrl, ushort webControl)
+        private mwStatusEnum NdiSenderApply(string uid, ushort enable, string ndiName, string group, ushort enableFull, ushort discoveryServerEnable, ushort mode, ushort audioStandard, ushort multicastTtl, string multicastNetPrefix, string multicastNetmask, ushort failoverEnable, string failoverNdiName, string failoverUrl, ushort webControl, ushort enableLogo)
         {
             BodyStructNdiSenderApply body = new BodyStructNdiSenderApply();
 
@@ -1587,6 +1587,15 @@ namespace proConvertAES67Lib
                 else
                 {
                     body.webControl = false;
+                }
+
+                if (enableLogo != 0)
+                {
+                    body.enableLogo = true;
+                }
+                else
+                {
+                    body.enableLogo = false;
                 }
 
                 RetStruct ret;
@@ -3965,11 +3974,11 @@ namespace proConvertAES67Lib
             }
         }
 
-        public int sNdiSenderApply(string uid, ushort enable, string ndiName, string group, ushort enableFull, ushort discoveryServerEnable, ushort mode, ushort audioStandard, ushort multicastTtl, string multicastNetPrefix, string multicastNetmask, ushort failoverEnable, string failoverNdiName, string failoverUrl, ushort webControl)
+        public int sNdiSenderApply(string uid, ushort enable, string ndiName, string group, ushort enableFull, ushort discoveryServerEnable, ushort mode, ushort audioStandard, ushort multicastTtl, string multicastNetPrefix, string multicastNetmask, ushort failoverEnable, string failoverNdiName, string failoverUrl, ushort webControl, ushort enableLogo)
         {
             try
             {
-                mwStatusEnum ret = NdiSenderApply(uid, enable, ndiName, group, enableFull, discoveryServerEnable, mode, audioStandard, multicastTtl, multicastNetPrefix, multicastNetmask, failoverEnable, failoverNdiName, failoverUrl, webControl);
+                mwStatusEnum ret = NdiSenderApply(uid, enable, ndiName, group, enableFull, discoveryServerEnable, mode, audioStandard, multicastTtl, multicastNetPrefix, multicastNetmask, failoverEnable, failoverNdiName, failoverUrl, webControl, enableLogo);
 
                 if (Debugging == true)
                 {
@@ -4018,7 +4027,7 @@ namespace proConvertAES67Lib
                 // To toggle enable, all fields of the cached sender are re-sent with only the
                 // enable value replaced. Any change made on the device since the last
                 // sNdiSenderInfo would be overwritten with the cached values.
-                return sNdiSenderApply(ndiSenderArg.uid[index], enable, ndiSenderArg.ndiName[index], ndiSenderArg.group[index], ndiSenderArg.enableFull[index], ndiSenderArg.discoveryServerEnable[index], ndiSenderArg.mode[index], ndiSenderArg.audioStandard[index], ndiSenderArg.multicastTtl[index], ndiSenderArg.multicastNetPrefix[index], ndiSenderArg.multicastNetmask[index], ndiSenderArg.failoverEnable[index], ndiSenderArg.failoverNdiName[index], ndiSenderArg.failoverUrl[index], ndiSenderArg.webControl[index]);
+                return sNdiSenderApply(ndiSenderArg.uid[index], enable, ndiSenderArg.ndiName[index], ndiSenderArg.group[index], ndiSenderArg.enableFull[index], ndiSenderArg.discoveryServerEnable[index], ndiSenderArg.mode[index], ndiSenderArg.audioStandard[index], ndiSenderArg.multicastTtl[index], ndiSenderArg.multicastNetPrefix[index], ndiSenderArg.multicastNetmask[index], ndiSenderArg.failoverEnable[index], ndiSenderArg.failoverNdiName[index], ndiSenderArg.failoverUrl[index], ndiSenderArg.webControl[index], ndiSenderArg.enableLogo[index]);
             }
             else
             {
@@ -4202,6 +4211,18 @@ namespace proConvertAES67Lib
             if (ndiSenderArg != null)
             {
                 return ndiSenderArg.webControl[index];
+            }
+            else
+            {
+                return 0;
+            }
+        }
+
+        public ushort sNdiSenderGetEnableLogo(ushort index)
+        {
+            if (ndiSenderArg != null)
+            {
+                return ndiSenderArg.enableLogo[index];
             }
             else
             {

@@ -31,6 +31,7 @@ public class NdiSenderInfoArg : System.EventArgs
 	public string[] failoverNdiName;
 	public string[] failoverUrl;
 	public ushort[] webControl;
+	public ushort[] enableLogo;
 	public string[] reportModuleName;
 	public string[] reportModuleType;
 	public string[] reportNdiName;
@@ -59,6 +60,7 @@ public class NdiSenderInfoArg : System.EventArgs
 		failoverNdiName = null;
 		failoverUrl = null;
 		webControl = null;
+		enableLogo = null;
 		reportModuleName = null;
 		reportModuleType = null;
 		reportNdiName = null;
@@ -90,6 +92,7 @@ public class NdiSenderInfoArg : System.EventArgs
 		failoverNdiName = new string[itemCount];
 		failoverUrl = new string[itemCount];
 		webControl = new ushort[itemCount];
+		enableLogo = new ushort[itemCount];
 		reportModuleName = new string[itemCount];
 		reportModuleType = new string[itemCount];
 		reportNdiName = new string[itemCount];
@@ -127,6 +130,10 @@ public class NdiSenderInfoArg : System.EventArgs
 				webControl[i] = 0x0001;
 			else 
 				webControl[i] = 0x0000;
+			if(stru.ndi[i].enableLogo == "True" || stru.ndi[i].enableLogo == "true")
+				enableLogo[i] = 0x0001;
+			else 
+				enableLogo[i] = 0x0000;
 			// The report fields are read through report, so a sender whose report is null would
 			// throw here.
 			reportModuleName[i] = stru.ndi[i].report.moduleName;

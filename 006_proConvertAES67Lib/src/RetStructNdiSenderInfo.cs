@@ -58,6 +58,8 @@ namespace proConvertAES67Lib
         public string failoverUrl;
         [JsonProperty(PropertyName = "web-control")]
         public string webControl;
+        [JsonProperty(PropertyName = "enable-logo")]
+        public string enableLogo;
         //Report
         public NdiSenderReport report;
     }
