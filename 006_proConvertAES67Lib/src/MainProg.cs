@@ -51,6 +51,7 @@ namespace proConvertAES67Lib
         private LiveInfoArg liveInfoArg = null;
         private Aes67InfoArg aes67InfoArg = null;
         private AudioMeterArg audioMeterArg = null;
+        private UserArg userArg = null;
 
         /// <summary>
         /// The selections are stored as identifiers, not positions, so they stay valid when a list
@@ -128,6 +129,7 @@ namespace proConvertAES67Lib
         public delegate void DelegateAudioMeter(AudioMeterArg arg);
         public delegate void DelegateAudioMeterLimit(AudioMeterLimitArg arg);
         public delegate void DelegateMatrixMeter(MatrixMeterArg arg);
+        public delegate void DelegateUsers(UserArg arg);
 
         private DelegateGeneralInfo generalInfoCallBack;
         public DelegateGeneralInfo GeneralInfoCallBack
@@ -337,6 +339,13 @@ namespace proConvertAES67Lib
         {
             get { return matrixMeterCallBack; }
             set { matrixMeterCallBack = value; }
+        }
+
+        private DelegateUsers userCallBack;
+        public DelegateUsers UserCallBack
+        {
+            get { return userCallBack; }
+            set { userCallBack = value; }
         }
 
         /// <summary>
@@ -3079,6 +3088,128 @@ namespace proConvertAES67Lib
         }
 
         /// <summary>
+        /// Posts the body to an API whose reply holds only the status, and returns that status.
+        /// </summary>
+        private mwStatusEnum trigApiStatus(string method, object body)
+        {
+            RetStruct ret;
+            string jsonBody = Newtonsoft.Json.JsonConvert.SerializeObject(body);
+            string respString = trigApiPost(method, jsonBody);
+
+            if (respString != null)
+            {
+                ret = Newtonsoft.Json.JsonConvert.DeserializeObject<RetStruct>(respString);
+
+                if (ret != null)
+                {
+                    return (mwStatusEnum)ret.status;
+                }
+            }
+
+            return mwStatusEnum.progError;
+        }
+
+        /// <summary>
+        /// Get users API
+        /// </summary>
+        private mwStatusEnum GetUsers()
+        {
+            try
+            {
+                RetStructGetUsers ret;
+                string method = "/api/user/get-users";
+                string respString = trigApiPost(method, string.Empty);
+
+                if (respString != null)
+                {
+                    ret = Newtonsoft.Json.JsonConvert.DeserializeObject<RetStructGetUsers>(respString);
+
+                    if (ret != null)
+                    {
+                        if (ret.status == (int)mwStatusEnum.MW_STATUS_SUCCESS)
+                        {
+                            // Kept for the by-index methods, which resolve a row to its username.
+                            userArg = new UserArg(ret.users);
+                            if (UserCallBack != null)
+                                UserCallBack(userArg);
+                        }
+
+                        return (mwStatusEnum)ret.status;
+                    }
+                }
+
+                return mwStatusEnum.progError;
+            }
+            catch (Exception e)
+            {
+                myLog.Error("------Error when get users: {0}", e.Message);
+                return mwStatusEnum.progError;
+            }
+        }
+
+        /// <summary>
+        /// User add and user set password APIs: both send a username with its hashed password
+        /// </summary>
+        private mwStatusEnum UserPassword(string method, string username, string password)
+        {
+            BodyStructUser body = new BodyStructUser();
+
+            try
+            {
+                body.username = username;
+                body.password = calcClientPassword(password);
+
+                return trigApiStatus(method, body);
+            }
+            catch (Exception e)
+            {
+                myLog.Error("------Error when {0}: {1}", method, e.Message);
+                return mwStatusEnum.progError;
+            }
+        }
+
+        /// <summary>
+        /// User del API
+        /// </summary>
+        private mwStatusEnum UserDel(string username)
+        {
+            BodyStructUserDel body = new BodyStructUserDel();
+
+            try
+            {
+                body.username = username;
+
+                return trigApiStatus("/api/user/del", body);
+            }
+            catch (Exception e)
+            {
+                myLog.Error("------Error when user del: {0}", e.Message);
+                return mwStatusEnum.progError;
+            }
+        }
+
+        /// <summary>
+        /// User change password API, for the logged-in user
+        /// </summary>
+        private mwStatusEnum UserChangePassword(string password, string newPassword)
+        {
+            BodyStructUserChangePassword body = new BodyStructUserChangePassword();
+
+            try
+            {
+                body.password = calcClientPassword(password);
+                body.newPassword = calcClientPassword(newPassword);
+
+                return trigApiStatus("/api/user/change-password", body);
+            }
+            catch (Exception e)
+            {
+                myLog.Error("------Error when user change password: {0}", e.Message);
+                return mwStatusEnum.progError;
+            }
+        }
+
+        /// <summary>
         /// Returns the device status as an int so the control program can read it directly. A login
         /// failure is always printed, while a success is printed only when Debugging is on.
         /// </summary>
@@ -5775,6 +5906,87 @@ namespace proConvertAES67Lib
                 myLog.Error("------Error when simpl volume mix: {0}", e.Message);
                 return (int)mwStatusEnum.progError;
             }
+        }
+
+        /// <summary>
+        /// Prints the debug line of an s* call and returns its status as an int.
+        /// </summary>
+        private int simplStatus(mwStatusEnum ret, string what)
+        {
+            if (Debugging == true)
+            {
+                if (ret == mwStatusEnum.MW_STATUS_SUCCESS)
+                    myLog.PrintLine("------{0} success", what);
+                else
+                    myLog.PrintLine("------{0} failed", what);
+            }
+
+            return (int)ret;
+        }
+
+        public int sGetUsers()
+        {
+            return simplStatus(GetUsers(), "Get users");
+        }
+
+        public int sUserAdd(string username, string password)
+        {
+            return simplStatus(UserPassword("/api/user/add", username, password), "User add");
+        }
+
+        public int sUserDel(string username)
+        {
+            return simplStatus(UserDel(username), "User del");
+        }
+
+        public int sUserChangePassword(string password, string newPassword)
+        {
+            return simplStatus(UserChangePassword(password, newPassword), "User change password");
+        }
+
+        /// <summary>
+        /// The username at this position of the last fetched user list, or null when no list has
+        /// been fetched or the index is out of range.
+        /// </summary>
+        private string userAtIndex(int index)
+        {
+            if (userArg == null)
+            {
+                myLog.Error("------Error when userArg is null");
+                return null;
+            }
+
+            if (index >= 0 && index < userArg.GetUserCount())
+            {
+                return userArg.username[index];
+            }
+
+            myLog.Error("------Error when invalid index");
+            return null;
+        }
+
+        public int sSetPasswordByIndex(int index, string password)
+        {
+            string username = userAtIndex(index);
+
+            if (username == null)
+            {
+                return (int)mwStatusEnum.progError;
+            }
+
+            return simplStatus(UserPassword("/api/user/set-password", username, password), "Set password by index");
+        }
+
+        public int sDelUserByIndex(int index)
+        {
+            string username = userAtIndex(index);
+
+            if (username == null)
+            {
+                return (int)mwStatusEnum.progError;
+            }
+
+            return simplStatus(UserDel(username), "Del user by index");
         }
 
         private string trigApiPost(string method, string body)

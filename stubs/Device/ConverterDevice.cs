@@ -15,7 +15,9 @@ public class ConverterDevice
 {
     private const int Success = 0;
     private const int NotExist = 16;
+    private const int Exists = 22;
     private const int AuthFailed = 36;
+    private const int NotLoggedIn = 37;
     private const int TxChannels = 22;
     private const int RxChannels = 46;
 
@@ -23,7 +25,11 @@ public class ConverterDevice
     private readonly string address;
     private readonly string ip;
     private readonly Dictionary<string, Func<JObject, JObject>> routes;
-    private readonly Dictionary<string, string> accounts = new Dictionary<string, string>();
+    // Each account's hashed password and group, by username.
+    private readonly Dictionary<string, string[]> accounts = new Dictionary<string, string[]>();
+    // The user each session id was given to at login.
+    private readonly Dictionary<string, string> sessions = new Dictionary<string, string>();
+    private string cookieSid;
     private readonly Random random = new Random();
 
     private JObject general;
@@ -50,13 +56,18 @@ public class ConverterDevice
     {
         this.address = address;
         ip = address.Split(':')[0];
-        accounts[username] = ClientPassword(password);
+        accounts[username] = new[] { ClientPassword(password), "admin" };
         Reset();
 
         routes = new Dictionary<string, Func<JObject, JObject>>
         {
             { "/api/user/login", Login },
             { "/api/user/logout", body => Ok() },
+            { "/api/user/get-users", body => Ok(new JObject { { "users", new JArray(accounts.Select(account => new JObject { { "username", account.Key }, { "group", account.Value[1] } })) } }) },
+            { "/api/user/add", AddUser },
+            { "/api/user/del", body => accounts.Remove((string)body["username"] ?? "") ? Ok() : Status(NotExist) },
+            { "/api/user/change-password", ChangePassword },
+            { "/api/user/set-password", SetPassword },
             { "/api/ping", body => Ok() },
             { "/api/reboot", body => Ok(new JObject { { "delay", "3" }, { "estimate-sec", "60" } }) },
             { "/api/factory-reset-permission", body => Ok(new JObject { { "reset-enable", "true" } }) },
@@ -143,6 +154,9 @@ public class ConverterDevice
             {
                 string text = new StreamReader(context.Request.InputStream).ReadToEnd();
                 JObject body = string.IsNullOrWhiteSpace(text) ? new JObject() : JObject.Parse(text);
+                // The cookie is not checked; its sid names the logged-in user where a call needs one.
+                string cookie = context.Request.Headers["Cookie"] ?? "";
+                cookieSid = cookie.Split(';').Select(part => part.Trim()).Where(part => part.StartsWith("sid=")).Select(part => part.Substring("sid=".Length)).FirstOrDefault() ?? "";
                 Func<JObject, JObject> handler;
                 if (routes.TryGetValue(context.Request.Url.AbsolutePath, out handler))
                 {
@@ -277,10 +291,42 @@ public class ConverterDevice
 
     private JObject Login(JObject body)
     {
-        string hash;
-        if (accounts.TryGetValue((string)body["username"] ?? "", out hash) && hash == (string)body["password"])
-            return Ok(new JObject { { "sid", Guid.NewGuid().ToString("N") } });
-        return Status(AuthFailed);
+        string[] account;
+        if (!accounts.TryGetValue((string)body["username"] ?? "", out account) || account[0] != (string)body["password"])
+            return Status(AuthFailed);
+        string sid = Guid.NewGuid().ToString("N");
+        sessions[sid] = (string)body["username"];
+        return Ok(new JObject { { "sid", sid } });
+    }
+
+    private JObject AddUser(JObject body)
+    {
+        string username = (string)body["username"] ?? "";
+        if (accounts.ContainsKey(username))
+            return Status(Exists);
+        accounts[username] = new[] { (string)body["password"], "user" };
+        return Ok();
+    }
+
+    private JObject ChangePassword(JObject body)
+    {
+        string username;
+        string[] account;
+        if (!sessions.TryGetValue(cookieSid, out username) || !accounts.TryGetValue(username, out account))
+            return Status(NotLoggedIn);
+        if (account[0] != (string)body["password"])
+            return Status(AuthFailed);
+        account[0] = (string)body["new-password"];
+        return Ok();
+    }
+
+    private JObject SetPassword(JObject body)
+    {
+        string[] account;
+        if (!accounts.TryGetValue((string)body["username"] ?? "", out account))
+            return Status(NotExist);
+        account[0] = (string)body["password"];
+        return Ok();
     }
 
     private string Gmid()
