@@ -130,6 +130,7 @@ namespace proConvertAES67Lib
         public delegate void DelegateAudioMeterLimit(AudioMeterLimitArg arg);
         public delegate void DelegateMatrixMeter(MatrixMeterArg arg);
         public delegate void DelegateUsers(UserArg arg);
+        public delegate void DelegateInfo(InfoArg arg);
 
         private DelegateGeneralInfo generalInfoCallBack;
         public DelegateGeneralInfo GeneralInfoCallBack
@@ -346,6 +347,13 @@ namespace proConvertAES67Lib
         {
             get { return userCallBack; }
             set { userCallBack = value; }
+        }
+
+        private DelegateInfo infoCallBack;
+        public DelegateInfo InfoCallBack
+        {
+            get { return infoCallBack; }
+            set { infoCallBack = value; }
         }
 
         /// <summary>
@@ -3210,6 +3218,85 @@ namespace proConvertAES67Lib
         }
 
         /// <summary>
+        /// Info API
+        /// </summary>
+        private mwStatusEnum Info()
+        {
+            try
+            {
+                RetStructInfo ret;
+                string method = "/api/info";
+                string respString = trigApiPost(method, string.Empty);
+
+                if (respString != null)
+                {
+                    ret = Newtonsoft.Json.JsonConvert.DeserializeObject<RetStructInfo>(respString);
+
+                    if (ret != null)
+                    {
+                        if (ret.status == (int)mwStatusEnum.MW_STATUS_SUCCESS)
+                        {
+                            if (InfoCallBack != null)
+                                InfoCallBack(new InfoArg(ret));
+                        }
+
+                        return (mwStatusEnum)ret.status;
+                    }
+                }
+
+                return mwStatusEnum.progError;
+            }
+            catch (Exception e)
+            {
+                myLog.Error("------Error when info: {0}", e.Message);
+                return mwStatusEnum.progError;
+            }
+        }
+
+        /// <summary>
+        /// Set date time API
+        /// </summary>
+        private mwStatusEnum SetDateTime(ushort ntpEnable, string ntpServer1, string ntpServer2, string time)
+        {
+            BodyStructSetDateTime body = new BodyStructSetDateTime();
+
+            try
+            {
+                body.ntpEnable = ntpEnable != 0;
+                body.ntpServer1 = ntpServer1;
+                body.ntpServer2 = ntpServer2;
+                body.curTime = time;
+
+                return trigApiStatus("/api/set-date-time", body);
+            }
+            catch (Exception e)
+            {
+                myLog.Error("------Error when set date time: {0}", e.Message);
+                return mwStatusEnum.progError;
+            }
+        }
+
+        /// <summary>
+        /// Set device name API
+        /// </summary>
+        private mwStatusEnum SetDeviceName(string deviceName)
+        {
+            BodyStructSetDeviceName body = new BodyStructSetDeviceName();
+
+            try
+            {
+                body.deviceName = deviceName;
+
+                return trigApiStatus("/api/set-device-name", body);
+            }
+            catch (Exception e)
+            {
+                myLog.Error("------Error when set device name: {0}", e.Message);
+                return mwStatusEnum.progError;
+            }
+        }
+
+        /// <summary>
         /// Returns the device status as an int so the control program can read it directly. A login
         /// failure is always printed, while a success is printed only when Debugging is on.
         /// </summary>
@@ -5942,6 +6029,21 @@ namespace proConvertAES67Lib
         public int sUserChangePassword(string password, string newPassword)
         {
             return simplStatus(UserChangePassword(password, newPassword), "User change password");
+        }
+
+        public int sInfo()
+        {
+            return simplStatus(Info(), "Info");
+        }
+
+        public int sSetDateTime(ushort ntpEnable, string ntpServer1, string ntpServer2, string time)
+        {
+            return simplStatus(SetDateTime(ntpEnable, ntpServer1, ntpServer2, time), "Set date time");
+        }
+
+        public int sSetDeviceName(string deviceName)
+        {
+            return simplStatus(SetDeviceName(deviceName), "Set device name");
         }
 
         /// <summary>

@@ -31,6 +31,7 @@ public class ConverterDevice
     private readonly Dictionary<string, string> sessions = new Dictionary<string, string>();
     private string cookieSid;
     private readonly Random random = new Random();
+    private readonly DateTime started = DateTime.UtcNow;
 
     private JObject general;
     private JObject ptp;
@@ -51,6 +52,9 @@ public class ConverterDevice
     private bool[,] rxMute;
     private int[] txVolume;
     private bool[] txMute;
+    private JObject settings;
+    // How far the device's clock is set from the clock of the machine it runs on.
+    private TimeSpan clockOffset;
 
     public ConverterDevice(string address, string username, string password)
     {
@@ -69,6 +73,9 @@ public class ConverterDevice
             { "/api/user/change-password", ChangePassword },
             { "/api/user/set-password", SetPassword },
             { "/api/ping", body => Ok() },
+            { "/api/info", Info },
+            { "/api/set-date-time", SetDateTime },
+            { "/api/set-device-name", body => { settings["device-name"] = body["device-name"]; return Ok(); } },
             { "/api/reboot", body => Ok(new JObject { { "delay", "3" }, { "estimate-sec", "60" } }) },
             { "/api/factory-reset-permission", body => Ok(new JObject { { "reset-enable", "true" } }) },
             { "/api/factory-reset", body => { Reset(); return Ok(); } },
@@ -208,6 +215,8 @@ public class ConverterDevice
         ndiSenderDiscoveryServer = "";
         ndiReceiverOptions = new JObject { { "discovery-server", "" }, { "group", "" }, { "extra-ips", "" } };
         receiverType = 0;
+        settings = new JObject { { "device-name", "converter" }, { "ntp-enable", "true" }, { "ntp-server1", "0.pool.ntp.org" }, { "ntp-server2", "1.pool.ntp.org" } };
+        clockOffset = TimeSpan.Zero;
         mix = new int[TxChannels, RxChannels];
         rxVolume = new int[TxChannels, RxChannels];
         rxMute = new bool[TxChannels, RxChannels];
@@ -326,6 +335,33 @@ public class ConverterDevice
         if (!accounts.TryGetValue((string)body["username"] ?? "", out account))
             return Status(NotExist);
         account[0] = (string)body["password"];
+        return Ok();
+    }
+
+    /// <summary>The figures of the machine the stand-in runs on: CPU time since boot and memory, from /proc.</summary>
+    private JObject Info(JObject body)
+    {
+        long[] cpu = File.ReadLines("/proc/stat").First().Split(' ', StringSplitOptions.RemoveEmptyEntries).Skip(1).Select(long.Parse).ToArray();
+        long cpuTotal = cpu.Sum();
+        long cpuIdle = cpu[3] + cpu[4];
+        Dictionary<string, string> memory = File.ReadLines("/proc/meminfo").Select(line => line.Split(':')).ToDictionary(pair => pair[0], pair => pair[1].Trim());
+        return Ok(With(settings, new JObject
+        {
+            { "uptime", ((int)(DateTime.UtcNow - started).TotalSeconds).ToString() },
+            { "cpu-total", cpuTotal.ToString() }, { "cpu-idle", cpuIdle.ToString() },
+            { "cpu-usage", (100 * (cpuTotal - cpuIdle) / cpuTotal) + "%" },
+            { "mem-total", memory["MemTotal"] }, { "mem-avail", memory["MemAvailable"] },
+            { "cur-time", (DateTime.Now + clockOffset).ToString("yyyy-MM-dd HH:mm:ss") },
+            { "zonename", TimeZoneInfo.Local.Id },
+        }));
+    }
+
+    private JObject SetDateTime(JObject body)
+    {
+        string time = (string)body["cur-time"];
+        if (!string.IsNullOrEmpty(time))
+            clockOffset = DateTime.Parse(time) - DateTime.Now;
+        settings.Merge(Stored(new JObject { { "ntp-enable", body["ntp-enable"] }, { "ntp-server1", body["ntp-server1"] }, { "ntp-server2", body["ntp-server2"] } }));
         return Ok();
     }
 
