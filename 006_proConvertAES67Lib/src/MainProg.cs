@@ -3096,78 +3096,30 @@ namespace proConvertAES67Lib
         }
 
         /// <summary>
-        /// Posts the body to an API whose reply holds only the status, and returns that status.
+        /// Posts the body (none when null) and reads the reply as T. onSuccess, when given, runs
+        /// only on a success status; a missing or unreadable reply gives progError.
         /// </summary>
-        private mwStatusEnum trigApiStatus(string method, object body)
-        {
-            RetStruct ret;
-            string jsonBody = Newtonsoft.Json.JsonConvert.SerializeObject(body);
-            string respString = trigApiPost(method, jsonBody);
-
-            if (respString != null)
-            {
-                ret = Newtonsoft.Json.JsonConvert.DeserializeObject<RetStruct>(respString);
-
-                if (ret != null)
-                {
-                    return (mwStatusEnum)ret.status;
-                }
-            }
-
-            return mwStatusEnum.progError;
-        }
-
-        /// <summary>
-        /// Get users API
-        /// </summary>
-        private mwStatusEnum GetUsers()
+        private mwStatusEnum trigApiCall<T>(string method, object body, Action<T> onSuccess) where T : RetStruct
         {
             try
             {
-                RetStructGetUsers ret;
-                string method = "/api/user/get-users";
-                string respString = trigApiPost(method, string.Empty);
+                string jsonBody = body == null ? string.Empty : Newtonsoft.Json.JsonConvert.SerializeObject(body);
+                string respString = trigApiPost(method, jsonBody);
 
                 if (respString != null)
                 {
-                    ret = Newtonsoft.Json.JsonConvert.DeserializeObject<RetStructGetUsers>(respString);
+                    T ret = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(respString);
 
                     if (ret != null)
                     {
-                        if (ret.status == (int)mwStatusEnum.MW_STATUS_SUCCESS)
-                        {
-                            // Kept for the by-index methods, which resolve a row to its username.
-                            userArg = new UserArg(ret.users);
-                            if (UserCallBack != null)
-                                UserCallBack(userArg);
-                        }
+                        if (ret.status == (int)mwStatusEnum.MW_STATUS_SUCCESS && onSuccess != null)
+                            onSuccess(ret);
 
                         return (mwStatusEnum)ret.status;
                     }
                 }
 
                 return mwStatusEnum.progError;
-            }
-            catch (Exception e)
-            {
-                myLog.Error("------Error when get users: {0}", e.Message);
-                return mwStatusEnum.progError;
-            }
-        }
-
-        /// <summary>
-        /// User add and user set password APIs: both send a username with its hashed password
-        /// </summary>
-        private mwStatusEnum UserPassword(string method, string username, string password)
-        {
-            BodyStructUser body = new BodyStructUser();
-
-            try
-            {
-                body.username = username;
-                body.password = calcClientPassword(password);
-
-                return trigApiStatus(method, body);
             }
             catch (Exception e)
             {
@@ -3177,23 +3129,40 @@ namespace proConvertAES67Lib
         }
 
         /// <summary>
+        /// Get users API
+        /// </summary>
+        private mwStatusEnum GetUsers()
+        {
+            return trigApiCall<RetStructGetUsers>("/api/user/get-users", null, ret =>
+            {
+                // Kept for the by-index methods, which resolve a row to its username.
+                userArg = new UserArg(ret.users);
+                if (UserCallBack != null)
+                    UserCallBack(userArg);
+            });
+        }
+
+        /// <summary>
+        /// User add and user set password APIs: both send a username with its hashed password
+        /// </summary>
+        private mwStatusEnum UserPassword(string method, string username, string password)
+        {
+            BodyStructUser body = new BodyStructUser();
+            body.username = username;
+            body.password = calcClientPassword(password);
+
+            return trigApiCall<RetStruct>(method, body, null);
+        }
+
+        /// <summary>
         /// User del API
         /// </summary>
         private mwStatusEnum UserDel(string username)
         {
             BodyStructUserDel body = new BodyStructUserDel();
+            body.username = username;
 
-            try
-            {
-                body.username = username;
-
-                return trigApiStatus("/api/user/del", body);
-            }
-            catch (Exception e)
-            {
-                myLog.Error("------Error when user del: {0}", e.Message);
-                return mwStatusEnum.progError;
-            }
+            return trigApiCall<RetStruct>("/api/user/del", body, null);
         }
 
         /// <summary>
@@ -3202,19 +3171,10 @@ namespace proConvertAES67Lib
         private mwStatusEnum UserChangePassword(string password, string newPassword)
         {
             BodyStructUserChangePassword body = new BodyStructUserChangePassword();
+            body.password = calcClientPassword(password);
+            body.newPassword = calcClientPassword(newPassword);
 
-            try
-            {
-                body.password = calcClientPassword(password);
-                body.newPassword = calcClientPassword(newPassword);
-
-                return trigApiStatus("/api/user/change-password", body);
-            }
-            catch (Exception e)
-            {
-                myLog.Error("------Error when user change password: {0}", e.Message);
-                return mwStatusEnum.progError;
-            }
+            return trigApiCall<RetStruct>("/api/user/change-password", body, null);
         }
 
         /// <summary>
@@ -3222,35 +3182,11 @@ namespace proConvertAES67Lib
         /// </summary>
         private mwStatusEnum Info()
         {
-            try
+            return trigApiCall<RetStructInfo>("/api/info", null, ret =>
             {
-                RetStructInfo ret;
-                string method = "/api/info";
-                string respString = trigApiPost(method, string.Empty);
-
-                if (respString != null)
-                {
-                    ret = Newtonsoft.Json.JsonConvert.DeserializeObject<RetStructInfo>(respString);
-
-                    if (ret != null)
-                    {
-                        if (ret.status == (int)mwStatusEnum.MW_STATUS_SUCCESS)
-                        {
-                            if (InfoCallBack != null)
-                                InfoCallBack(new InfoArg(ret));
-                        }
-
-                        return (mwStatusEnum)ret.status;
-                    }
-                }
-
-                return mwStatusEnum.progError;
-            }
-            catch (Exception e)
-            {
-                myLog.Error("------Error when info: {0}", e.Message);
-                return mwStatusEnum.progError;
-            }
+                if (InfoCallBack != null)
+                    InfoCallBack(new InfoArg(ret));
+            });
         }
 
         /// <summary>
@@ -3259,21 +3195,12 @@ namespace proConvertAES67Lib
         private mwStatusEnum SetDateTime(ushort ntpEnable, string ntpServer1, string ntpServer2, string time)
         {
             BodyStructSetDateTime body = new BodyStructSetDateTime();
+            body.ntpEnable = ntpEnable != 0;
+            body.ntpServer1 = ntpServer1;
+            body.ntpServer2 = ntpServer2;
+            body.curTime = time;
 
-            try
-            {
-                body.ntpEnable = ntpEnable != 0;
-                body.ntpServer1 = ntpServer1;
-                body.ntpServer2 = ntpServer2;
-                body.curTime = time;
-
-                return trigApiStatus("/api/set-date-time", body);
-            }
-            catch (Exception e)
-            {
-                myLog.Error("------Error when set date time: {0}", e.Message);
-                return mwStatusEnum.progError;
-            }
+            return trigApiCall<RetStruct>("/api/set-date-time", body, null);
         }
 
         /// <summary>
@@ -3282,18 +3209,9 @@ namespace proConvertAES67Lib
         private mwStatusEnum SetDeviceName(string deviceName)
         {
             BodyStructSetDeviceName body = new BodyStructSetDeviceName();
+            body.deviceName = deviceName;
 
-            try
-            {
-                body.deviceName = deviceName;
-
-                return trigApiStatus("/api/set-device-name", body);
-            }
-            catch (Exception e)
-            {
-                myLog.Error("------Error when set device name: {0}", e.Message);
-                return mwStatusEnum.progError;
-            }
+            return trigApiCall<RetStruct>("/api/set-device-name", body, null);
         }
 
         /// <summary>
@@ -5996,54 +5914,65 @@ namespace proConvertAES67Lib
         }
 
         /// <summary>
-        /// Prints the debug line of an s* call and returns its status as an int.
+        /// Runs an API call for an s* method: prints its debug line and returns its status as an
+        /// int, or progError when it throws.
         /// </summary>
-        private int simplStatus(mwStatusEnum ret, string what)
+        private int simplStatus(Func<mwStatusEnum> call, string what)
         {
-            if (Debugging == true)
+            try
             {
-                if (ret == mwStatusEnum.MW_STATUS_SUCCESS)
-                    myLog.PrintLine("------{0} success", what);
-                else
-                    myLog.PrintLine("------{0} failed", what);
-            }
+                mwStatusEnum ret = call();
 
-            return (int)ret;
+                if (Debugging == true)
+                {
+                    if (ret == mwStatusEnum.MW_STATUS_SUCCESS)
+                        myLog.PrintLine("------{0} success", what);
+                    else
+                        myLog.PrintLine("------{0} failed", what);
+                }
+
+                return (int)ret;
+            }
+            catch (Exception e)
+            {
+                myLog.Error("------Error when simpl {0}: {1}", what, e.Message);
+                return (int)mwStatusEnum.progError;
+            }
         }
 
         public int sGetUsers()
         {
-            return simplStatus(GetUsers(), "Get users");
+            return simplStatus(GetUsers, "Get users");
         }
 
         public int sUserAdd(string username, string password)
         {
-            return simplStatus(UserPassword("/api/user/add", username, password), "User add");
+            return simplStatus(() => UserPassword("/api/user/add", username, password), "User add");
         }
 
         public int sUserDel(string username)
         {
-            return simplStatus(UserDel(username), "User del");
+            return simplStatus(() => UserDel(username), "User del");
         }
 
         public int sUserChangePassword(string password, string newPassword)
         {
-            return simplStatus(UserChangePassword(password, newPassword), "User change password");
+            return simplStatus(() => UserChangePassword(password, newPassword), "User change password");
         }
 
         public int sInfo()
         {
-            return simplStatus(Info(), "Info");
+            return simplStatus(Info, "Info");
         }
 
         public int sSetDateTime(ushort ntpEnable, string ntpServer1, string ntpServer2, string time)
         {
-            return simplStatus(SetDateTime(ntpEnable, ntpServer1, ntpServer2, time), "Set date time");
+            return simplStatus(() => SetDateTime(ntpEnable, ntpServer1, ntpServer2, time), "Set date time");
         }
 
         public int sSetDeviceName(string deviceName)
         {
-            return simplStatus(SetDeviceName(deviceName), "Set device name");
+            return simplStatus(() => SetDeviceName(deviceName), "Set device name");
         }
 
         /// <summary>
@@ -6076,7 +6005,7 @@ namespace proConvertAES67Lib
                 return (int)mwStatusEnum.progError;
             }
 
-            return simplStatus(UserPassword("/api/user/set-password", username, password), "Set password by index");
+            return simplStatus(() => UserPassword("/api/user/set-password", username, password), "Set password by index");
         }
 
         public int sDelUserByIndex(int index)
@@ -6088,7 +6017,7 @@ namespace proConvertAES67Lib
                 return (int)mwStatusEnum.progError;
             }
 
-            return simplStatus(UserDel(username), "Del user by index");
+            return simplStatus(() => UserDel(username), "Del user by index");
         }
 
         private string trigApiPost(string method, string body)
