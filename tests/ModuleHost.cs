@@ -12,7 +12,7 @@ public static class ModuleHost
             parameters["SERIALNUMBER"] = serialNumber;
         host.Start(parameters);
         // FunctionMain hands HOSTIP to the library after one second.
-        Thread.Sleep(1200);
+        Thread.Sleep(1500);
         return host;
     }
 
