@@ -27,8 +27,6 @@ namespace Crestron.SimplSharp
 
     public class CCriticalSection
     {
-        public void Enter() { Monitor.Enter(this); }
-        public void Leave() { Monitor.Exit(this); }
     }
 
     public class CEvent

@@ -96,7 +96,6 @@ namespace Crestron.Logos.SplusObjects
     public class AnalogInput : InputSignal
     {
         public AnalogInput(uint index, SplusObject owner) : base(index, null) { }
-        public AnalogInput(uint index, uint arrayBase, SplusObject owner) : base(index, arrayBase) { }
 
         public ushort UshortValue { get; private set; }
 
@@ -112,11 +111,6 @@ namespace Crestron.Logos.SplusObjects
         private string value = "";
 
         public StringInput(uint index, int maxLength, SplusObject owner) : base(index, null)
-        {
-            this.maxLength = maxLength;
-        }
-
-        public StringInput(uint index, uint arrayBase, int maxLength, SplusObject owner) : base(index, arrayBase)
         {
             this.maxLength = maxLength;
         }

@@ -479,11 +479,11 @@ public class ConverterDevice
     private JObject SinkInfo(JObject body)
     {
         // What the device discovers on the network is what it announces itself.
-        IEnumerable<JObject> discovered = sources.Select(source =>
+        List<JObject> discovered = sources.Select(source =>
         {
             string sdp = Sdp(source);
             return With(ParseSdp(sdp), new JObject { { "source-name", source["name"] }, { "sdp", sdp } });
-        });
+        }).ToList();
         IEnumerable<JObject> sinkViews = sinks.Select(sink => With(sink, new JObject
         {
             { "state", 1 }, { "ttl", discovered.Where(found => (string)found["source-name"] == (string)sink["source-name"]).Select(found => found["ttl"]).FirstOrDefault() ?? 0 },
