@@ -146,46 +146,50 @@ public class ConverterDevice
     {
         while (true)
         {
-            HttpListenerContext context;
             try
             {
-                context = listener.GetContext();
+                Answer(listener.GetContext());
             }
             catch (Exception)
             {
-                return;
+                // Stop closed the listener, while waiting for a request or while answering one.
+                if (!listener.IsListening)
+                    return;
             }
-
-            JObject reply;
-            try
-            {
-                string text = new StreamReader(context.Request.InputStream).ReadToEnd();
-                JObject body = string.IsNullOrWhiteSpace(text) ? new JObject() : JObject.Parse(text);
-                // The cookie is not checked; its sid names the logged-in user where a call needs one.
-                string cookie = context.Request.Headers["Cookie"] ?? "";
-                cookieSid = cookie.Split(';').Select(part => part.Trim()).Where(part => part.StartsWith("sid=")).Select(part => part.Substring("sid=".Length)).FirstOrDefault() ?? "";
-                Func<JObject, JObject> handler;
-                if (routes.TryGetValue(context.Request.Url.AbsolutePath, out handler))
-                {
-                    reply = handler(body);
-                }
-                else
-                {
-                    context.Response.StatusCode = 404;
-                    reply = new JObject { { "status", 5 } };
-                }
-            }
-            catch (Exception e)
-            {
-                context.Response.StatusCode = 400;
-                reply = new JObject { { "status", 7 }, { "error", e.Message } };
-            }
-
-            byte[] bytes = Encoding.UTF8.GetBytes(reply.ToString());
-            context.Response.ContentType = "application/json";
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            context.Response.Close();
         }
+    }
+
+    private void Answer(HttpListenerContext context)
+    {
+        JObject reply;
+        try
+        {
+            string text = new StreamReader(context.Request.InputStream).ReadToEnd();
+            JObject body = string.IsNullOrWhiteSpace(text) ? new JObject() : JObject.Parse(text);
+            // The cookie is not checked; its sid names the logged-in user where a call needs one.
+            string cookie = context.Request.Headers["Cookie"] ?? "";
+            cookieSid = cookie.Split(';').Select(part => part.Trim()).Where(part => part.StartsWith("sid=")).Select(part => part.Substring("sid=".Length)).FirstOrDefault() ?? "";
+            Func<JObject, JObject> handler;
+            if (routes.TryGetValue(context.Request.Url.AbsolutePath, out handler))
+            {
+                reply = handler(body);
+            }
+            else
+            {
+                context.Response.StatusCode = 404;
+                reply = new JObject { { "status", 5 } };
+            }
+        }
+        catch (Exception e)
+        {
+            context.Response.StatusCode = 400;
+            reply = new JObject { { "status", 7 }, { "error", e.Message } };
+        }
+
+        byte[] bytes = Encoding.UTF8.GetBytes(reply.ToString());
+        context.Response.ContentType = "application/json";
+        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+        context.Response.Close();
     }
 
     /// <summary>The hex SHA-256 of the password, the form in which a client sends it.</summary>
