@@ -11,7 +11,7 @@ using Crestron.SimplSharp;
 
 namespace Crestron.Logos.SplusObjects
 {
-    public enum CrestronStringEncoding { eEncodingASCII, eEncodingUTF16 }
+    public enum CrestronStringEncoding { eEncodingASCII }
 
     public class StringParameterMemberCode { }
     public class UShortParameterMemberCode { }
