@@ -34,7 +34,15 @@ host.OutputChanged += (name, value) =>
 };
 
 Dictionary<string, string> parameters = args.Skip(1).Select(arg => arg.Split('=', 2)).ToDictionary(pair => pair[0], pair => pair.Length > 1 ? pair[1] : "");
-host.Start(parameters);
+try
+{
+    host.Start(parameters);
+}
+catch (ArgumentException e)
+{
+    Console.Error.WriteLine(e.Message);
+    return 2;
+}
 // FunctionMain hands HOSTIP to the library after one second; inputs come once the program runs.
 Thread.Sleep(1500);
 
