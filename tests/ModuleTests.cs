@@ -186,6 +186,32 @@ public class ModuleTests : DeviceTest
     }
 
     [Fact]
+    public void ExampleRunsSeveralModulesInOneProgramSoTheFindSelectionReachesTheAdd()
+    {
+        Assert.Equal(0, prog.sNdiSenderApply("1", 1, "example source", "", 0, 0, 0, 0, 1, "", "", 0, "", "", 0, 0));
+        string input = string.Join("\n", "NDIRECEIVERAPPLY.IS_FIND_APPLY_INPUT=1", "NDIRECEIVERAPPLY.ALIAS_APPLY_INPUT=found",
+            "NDIRECEIVERAPPLY.NDI_NAME_APPLY_INPUT=example source", "NDIRECEIVERAPPLY.NDI_RECEIVER_ADD=1", "NDIRECEIVERAPPLY.NDI_RECEIVER_ADD=0",
+            "NDIRECEIVERFIND.NDI_RECEIVER_FIND=1", "NDIRECEIVERFIND.NDI_SOURCE_SELECT_BY_INDEX[1]=1",
+            "NDIRECEIVERAPPLY.NDI_RECEIVER_ADD=1", "NDIRECEIVERINFO.NDI_RECEIVER_INFO=1");
+        StringWriter output = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetIn(new StringReader(input));
+        Console.SetOut(output);
+        try
+        {
+            object code = System.Reflection.Assembly.Load("Example").EntryPoint.Invoke(null, new object[] { new[] { "NDIRECEIVERFIND", "NDIRECEIVERAPPLY", "NDIRECEIVERINFO", "HOSTIP=" + device.Address } });
+            Assert.Equal(0, code);
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        Assert.Contains("NDIRECEIVERINFO.NDI_RECEIVER_COUNT=1" + Environment.NewLine, output.ToString());
+        Assert.Contains("NDIRECEIVERINFO.ALIAS_OUTPUT[1]=found" + Environment.NewLine, output.ToString());
+        Assert.Contains("NDIRECEIVERINFO.IS_FIND_OUTPUT[1]=1" + Environment.NewLine, output.ToString());
+    }
+
+    [Fact]
     public void NdiReceiverAddWithoutFindAppliesUnderANewUid()
     {
         Assert.Equal(0, prog.sNdiReceiverApply("1", 1, 0, "taken", "x", "", 0, 60, "-20"));

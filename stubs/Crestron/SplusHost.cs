@@ -51,6 +51,11 @@ namespace Crestron.Logos.SplusObjects
             new Thread(() => module.FunctionMain(null)) { IsBackground = true }.Start();
         }
 
+        public bool HasParameter(string name)
+        {
+            return module.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.FieldType == typeof(StringParameter);
+        }
+
         private void Register(string name, object signal)
         {
             if (signal is OutputSignal output)
