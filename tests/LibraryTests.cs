@@ -396,7 +396,7 @@ public class LibraryTests : DeviceTest
     }
 
     [Fact]
-    public void MetersAnswerWithinTheirRanges()
+    public void MetersAnswerDbfsLevelsBelowFullScale()
     {
         AudioMeterArg meter = null;
         AudioMeterLimitArg limit = null;
@@ -406,7 +406,7 @@ public class LibraryTests : DeviceTest
         prog.MatrixMeterCallBack = arg => matrixMeter = arg;
         Assert.Equal(0, prog.sAudioMeter());
         Assert.Equal(22, meter.txDbCount);
-        Assert.All(meter.rxDb, level => Assert.InRange(level, (ushort)0, (ushort)100));
+        Assert.All(meter.rxDb, level => Assert.InRange(level, (short)-60, (short)0));
         Assert.Equal(0, prog.sAudioMeterLimit(1, new List<ushort> { 3, 7 }));
         Assert.Equal(new ushort[] { 3, 7 }, limit.rxNo);
         Assert.InRange(limit.rxDbfs[1], limit.rxMinDb[1], limit.rxMaxDb[1]);

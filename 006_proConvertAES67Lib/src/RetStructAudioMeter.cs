@@ -53,13 +53,12 @@ namespace proConvertAES67Lib
     public class RetStructAudioMeter : RetStruct
     {
         /// <summary>
-        /// Level values are UInt16, so a negative number in the reply does not fit and fails
-        /// conversion rather than wrapping.
+        /// Level values are Int16, since levels in dBFS are negative below full scale.
         /// </summary>
         [JsonProperty(PropertyName = "tx-db")]
-        public List<UInt16> txDb;
+        public List<Int16> txDb;
         [JsonProperty(PropertyName = "rx-db")]
-        public List<UInt16> rxDb;
+        public List<Int16> rxDb;
         public RetStructAudioMeter() { }
     }
     #endregion
@@ -90,15 +89,15 @@ namespace proConvertAES67Lib
         /// No JsonProperty here, so the JSON key is the field name "dBFS" exactly as written, case
         /// included.
         /// </summary>
-        public UInt16 dBFS;
+        public Int16 dBFS;
         /// <summary>
-        /// Range values are unsigned, like the meter levels, so both bounds must be zero or above
-        /// in the JSON.
+        /// Range values are signed, like the meter levels, so the bounds may be below zero in the
+        /// JSON.
         /// </summary>
         [JsonProperty(PropertyName = "min-db")]
-        public UInt16 minDb;
+        public Int16 minDb;
         [JsonProperty(PropertyName = "max-db")]
-        public UInt16 maxDb;
+        public Int16 maxDb;
         public RxAudioLimit() { }
     }
     /// <summary>
@@ -108,11 +107,11 @@ namespace proConvertAES67Lib
     public class RetStructAudioMeterLimit : RetStruct
     {
         [JsonProperty(PropertyName = "tx-dBFS")]
-        public UInt16 txDbfs;
+        public Int16 txDbfs;
         [JsonProperty(PropertyName = "tx-min-db")]
-        public UInt16 txMinDb;
+        public Int16 txMinDb;
         [JsonProperty(PropertyName = "tx-max-db")]
-        public UInt16 txMaxDb;
+        public Int16 txMaxDb;
         [JsonProperty(PropertyName = "rx-channels")]
         public List<RxAudioLimit> rxChannels;
         public RetStructAudioMeterLimit() { }
@@ -142,11 +141,11 @@ namespace proConvertAES67Lib
         /// Like RxAudioLimit.dBFS, this is matched by its field name "dBFS", so renaming the field
         /// changes the JSON key.
         /// </summary>
-        public UInt16 dBFS;
+        public Int16 dBFS;
         [JsonProperty(PropertyName = "min-db")]
-        public UInt16 minDb;
+        public Int16 minDb;
         [JsonProperty(PropertyName = "max-db")]
-        public UInt16 maxDb;
+        public Int16 maxDb;
         public RetStructMatrixMeter() { }
     }
     #endregion

@@ -884,9 +884,9 @@ namespace proConvertAES67Lib
     public class AudioMeterArg : EventArgs
     {
         public ushort txDbCount;
-        public ushort[] txDb;
+        public short[] txDb;
         public ushort rxDbCount;
-        public ushort[] rxDb;
+        public short[] rxDb;
 
         public AudioMeterArg()
         {
@@ -911,7 +911,7 @@ namespace proConvertAES67Lib
             txDbCount = (ushort)ret.txDb.Count();
             if (txDbCount > 0)
             {
-                txDb = new ushort[txDbCount];
+                txDb = new short[txDbCount];
             }
             else
             {
@@ -924,7 +924,7 @@ namespace proConvertAES67Lib
             rxDbCount = (ushort)ret.rxDb.Count();
             if (rxDbCount > 0)
             {
-                rxDb = new ushort[rxDbCount];
+                rxDb = new short[rxDbCount];
             }
             else
             {
@@ -939,14 +939,14 @@ namespace proConvertAES67Lib
 
     public class AudioMeterLimitArg : EventArgs
     {
-        public ushort txDbfs;
-        public ushort txMinDb;
-        public ushort txMaxDb;
+        public short txDbfs;
+        public short txMinDb;
+        public short txMaxDb;
         public ushort rxCount;
         public ushort[] rxNo;
-        public ushort[] rxDbfs;
-        public ushort[] rxMinDb;
-        public ushort[] rxMaxDb;
+        public short[] rxDbfs;
+        public short[] rxMinDb;
+        public short[] rxMaxDb;
         public AudioMeterLimitArg()
         {
 
@@ -976,9 +976,9 @@ namespace proConvertAES67Lib
             if (rxCount > 0)
             {
                 rxNo = new ushort[rxCount];
-                rxDbfs = new ushort[rxCount];
-                rxMinDb = new ushort[rxCount];
-                rxMaxDb = new ushort[rxCount];
+                rxDbfs = new short[rxCount];
+                rxMinDb = new short[rxCount];
+                rxMaxDb = new short[rxCount];
             }
             else
             {
@@ -999,9 +999,9 @@ namespace proConvertAES67Lib
 
     public class MatrixMeterArg : EventArgs
     {
-        public ushort dBFS;
-        public ushort minDb;
-        public ushort maxDb;
+        public short dBFS;
+        public short minDb;
+        public short maxDb;
 
         public MatrixMeterArg()
         {

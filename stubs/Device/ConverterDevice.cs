@@ -632,15 +632,15 @@ public class ConverterDevice
         return Ok();
     }
 
-    /// <summary>Meter readings: a level between the meter's floor 0 and its top 100.</summary>
+    /// <summary>Meter readings in dBFS: a level between the meter's floor -60 and full scale 0.</summary>
     private JArray Levels(int count)
     {
-        return new JArray(Enumerable.Range(0, count).Select(i => random.Next(0, 101)));
+        return new JArray(Enumerable.Range(0, count).Select(i => random.Next(-60, 1)));
     }
 
     private JObject Meter(string level, string min, string max)
     {
-        return new JObject { { level, random.Next(0, 101) }, { min, 0 }, { max, 100 } };
+        return new JObject { { level, random.Next(-60, 1) }, { min, -60 }, { max, 0 } };
     }
 
     private JObject AudioMeterLimit(JObject body)
