@@ -61,9 +61,8 @@ namespace UserModule_PROCONVERTAES67_SOURCEAPPLY
                 
             
             __context__.SourceCodeLine = 85;
-            // Applied only on the rising edge, so releasing the input leaves the flag as it is and
-            // the debug level can only change on a push. Because ENABLE_DEBUG.Value is read at
-            // push time, this normally sets it to 1.
+            // Runs on every change of the input, so the flag follows its level: a push turns
+            // debugging on and a release turns it off.
             TALDEVAN . pDebugging = (ushort) ( ENABLE_DEBUG.Value ) ; 
             
         
@@ -131,7 +130,7 @@ public override object FunctionMain (  object __obj__ )
         
         __context__.SourceCodeLine = 102;
         // Debugging starts forced on regardless of ENABLE_DEBUG. It changes only when that input
-        // is next pushed.
+        // next changes.
         TALDEVAN . pDebugging = (ushort) ( 1 ) ; 
         
         __context__.SourceCodeLine = 104;
@@ -205,7 +204,7 @@ public override object FunctionMain (  object __obj__ )
         // Only three events are wired. ENABLE_INPUT, TTL_INPUT and the other stream fields have no
         // handlers and are read only when SOURCE_APPLY is pushed, so changing them alone sends
         // nothing.
-        ENABLE_DEBUG.OnDigitalPush.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+        ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
         SOURCE_APPLY.OnDigitalPush.Add( new InputChangeHandlerWrapper( SOURCE_APPLY_OnPush_1, false ) );
         COOKIE.OnSerialChange.Add( new InputChangeHandlerWrapper( COOKIE_OnChange_2, false ) );
         

@@ -149,8 +149,8 @@ namespace UserModule_PROCONVERTAES67_USERS
         {
             SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
             __context__.SourceCodeLine = 110;
-            // The debug flag follows the input's level at the moment of the push. A push while
-            // high turns debugging on; the flag is not toggled.
+            // The debug flag follows the input's level on every change: high turns debugging on,
+            // low turns it off; the flag is not toggled.
             TALDEVAN . pDebugging = (ushort) ( ENABLE_DEBUG  .Value ) ; 
             
         }
@@ -499,8 +499,8 @@ public override object FunctionMain (  object __obj__ )
         // configured.
         Functions.Delay ( (ushort) ( 100 ) ) ; 
         __context__.SourceCodeLine = 247;
-        // Debugging starts enabled regardless of the ENABLE_DEBUG input until that input is
-        // pushed.
+        // Debugging starts enabled regardless of the ENABLE_DEBUG input until that input
+        // changes.
         TALDEVAN . pDebugging = (ushort) ( 1 ) ; 
         __context__.SourceCodeLine = 249;
         TALDEVAN . pHostIp = HOSTIP . ToString ( ) ; 
@@ -656,7 +656,7 @@ public override void LogosSplusInitialize()
     m_ParameterList.Add( HOSTIP__Parameter__, HOSTIP );
     
     
-    ENABLE_DEBUG.OnDigitalPush.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+    ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
     GET_USERS.OnDigitalPush.Add( new InputChangeHandlerWrapper( GET_USERS_OnPush_1, false ) );
     ADD_USER.OnDigitalPush.Add( new InputChangeHandlerWrapper( ADD_USER_OnPush_2, false ) );
     CHANGE_PASSWORD.OnDigitalPush.Add( new InputChangeHandlerWrapper( CHANGE_PASSWORD_OnPush_3, false ) );

@@ -55,9 +55,7 @@ namespace UserModule_PROCONVERTAES67_SETDATETIME
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArgs__);
                 __context__.SourceCodeLine = 80;
-                // Runs only on a rising edge, so releasing the input does not turn debugging off;
-                // a push while the input is high copies 1, and the value only drops back to 0 if
-                // the library reads it later through another path.
+                // Runs on every change of the input, so a push copies 1 and a release copies 0.
                 TALDEVAN . pDebugging = (ushort) ( ENABLE_DEBUG  .Value ) ; 
                 
                 }
@@ -122,7 +120,7 @@ namespace UserModule_PROCONVERTAES67_SETDATETIME
                 Functions.Delay ( (ushort) ( 100 ) ) ; 
                 __context__.SourceCodeLine = 96;
                 // Debugging starts switched on regardless of the ENABLE_DEBUG input; only a later
-                // push of that input replaces this value.
+                // change of that input replaces this value.
                 TALDEVAN . pDebugging = (ushort) ( 1 ) ; 
                 __context__.SourceCodeLine = 98;
                 // The device address is read from the parameter once at startup; changing it needs
@@ -185,7 +183,7 @@ namespace UserModule_PROCONVERTAES67_SETDATETIME
              
              // NTP_ENABLE_INPUT, the server inputs and TIME_INPUT get no handlers; they are read
              // only when SET_DATE_TIME is pushed.
-             ENABLE_DEBUG.OnDigitalPush.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+             ENABLE_DEBUG.OnDigitalChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
              SET_DATE_TIME.OnDigitalPush.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( SET_DATE_TIME_OnPush_1, false ) );
              COOKIE.OnSerialChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( COOKIE_OnChange_2, false ) );
              

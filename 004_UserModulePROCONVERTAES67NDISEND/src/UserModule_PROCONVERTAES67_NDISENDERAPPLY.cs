@@ -89,8 +89,8 @@ namespace UserModule_PROCONVERTAES67_NDISENDERAPPLY
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 __context__.SourceCodeLine = 85;
-                // Pushing ENABLE_DEBUG copies its level, which is high during a push, so this
-                // handler can only turn debugging on; release is not handled here.
+                // Every change of ENABLE_DEBUG copies its level, so a push turns debugging on and
+                // a release turns it off.
                 TALDEVAN.pDebugging = (ushort)( ENABLE_DEBUG  .Value ) ; 
                 
                 
@@ -237,7 +237,7 @@ namespace UserModule_PROCONVERTAES67_NDISENDERAPPLY
             Functions.Delay (  (int) ( 100 ) ) ; 
             __context__.SourceCodeLine = 116;
             // Debugging starts on at every program start, whatever the ENABLE_DEBUG input holds,
-            // until that input is pushed again.
+            // until that input changes.
             TALDEVAN.pDebugging = (ushort)( 1 ) ; 
             __context__.SourceCodeLine = 118;
             // The host address is taken once from the HOSTIP parameter at start; it is a
@@ -349,7 +349,7 @@ namespace UserModule_PROCONVERTAES67_NDISENDERAPPLY
         
         // Only these four signals raise events; the other inputs are just read when apply or add
         // is pushed.
-        ENABLE_DEBUG.OnDigitalPush.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+        ENABLE_DEBUG.OnDigitalChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
         NDI_SENDER_APPLY.OnDigitalPush.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( NDI_SENDER_APPLY_OnPush_1, false ) );
         NDI_SENDER_ADD.OnDigitalPush.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( NDI_SENDER_ADD_OnPush_2, false ) );
         COOKIE.OnSerialChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( COOKIE_OnChange_3, false ) );

@@ -1620,7 +1620,7 @@ namespace UserModule_PROCONVERTAES67_SINKINFO
 
             // Every element of an input array shares one handler, which tells the elements apart
             // by GetLastModifiedArrayIndex.
-            ENABLE_DEBUG.OnDigitalPush.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+            ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
 
             SINK_INFO.OnDigitalPush.Add( new InputChangeHandlerWrapper( SINK_INFO_OnPush_1, false ) );
 

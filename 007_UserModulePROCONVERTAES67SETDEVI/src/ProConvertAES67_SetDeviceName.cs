@@ -38,8 +38,8 @@ namespace UserModule_PROCONVERTAES67_SETDEVICENAME
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode (Data);
                 __context__.SourceCodeLine = 79;
-                // Copies the input's current level on a push, so a rising edge always writes 1
-                // here.
+                // Copies the input's current level on every change, so a rising edge writes 1 and
+                // a falling edge 0.
                 MAGEWELL . pDebugging = (ushort) ( ENABLE_DEBUG  .Value ) ; 
                 
                 }
@@ -100,7 +100,7 @@ public override object FunctionMain (  object __obj__ )
         Functions.Delay (  (int) ( 100 ) ) ; 
         __context__.SourceCodeLine = 95;
         // Debugging is forced on at every start, whatever ENABLE_DEBUG holds; the input only
-        // changes it on a later push.
+        // changes it on a later change.
         MAGEWELL . pDebugging = (ushort) ( 1 ) ; 
         __context__.SourceCodeLine = 97;
         // The host address comes from the HOSTIP parameter and is set once here; changing it needs
@@ -143,9 +143,9 @@ public override void LogosSplusInitialize()
     m_ParameterList.Add( HOSTIP__Parameter__, HOSTIP );
     
     
-    // The debug and rename actions fire only on a push, not on release; the cookie acts on any
-    // change of its value.
-    ENABLE_DEBUG.OnDigitalPush.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+    // The debug input and the cookie act on any change of their value; the rename fires only on
+    // a push, not on release.
+    ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
     SET_DEVICE_NAME.OnDigitalPush.Add( new InputChangeHandlerWrapper( SET_DEVICE_NAME_OnPush_1, false ) );
     COOKIE.OnSerialChange.Add( new InputChangeHandlerWrapper( COOKIE_OnChange_2, false ) );
     

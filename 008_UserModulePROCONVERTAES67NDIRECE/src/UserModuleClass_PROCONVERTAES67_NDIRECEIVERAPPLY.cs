@@ -58,8 +58,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERAPPLY
 			{
 				SplusExecutionContext __context__ = SplusThreadStartCode(args);
 				__context__.SourceCodeLine = 86;
-				// Runs on the rising edge only, so releasing the input does not clear debugging;
-				// the input must be low when pushed for pDebugging to become 0.
+				// Runs on every change of the input, so releasing it clears debugging.
 				MAGEWELL . pDebugging = (ushort)( ENABLE_DEBUG  .Value ) ; 
 				
 			}
@@ -192,7 +191,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERAPPLY
 				Functions.Delay (  (int) ( 100 ) ) ; 
 				__context__.SourceCodeLine = 131;
 				// Debugging is switched on at every start regardless of ENABLE_DEBUG, until that
-				// input is next pushed.
+				// input next changes.
 				MAGEWELL . pDebugging = (ushort)( 1 ) ; 
 				__context__.SourceCodeLine = 133;
 				// The host address comes from a parameter fixed in the program, so it is set once
@@ -262,7 +261,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERAPPLY
 			
 			// Only these four inputs raise events; the remaining inputs are read on demand when a
 			// push handler runs.
-			ENABLE_DEBUG.OnDigitalPush.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+			ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
 			NDI_RECEIVER_APPLY.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_RECEIVER_APPLY_OnPush_1, false ) );
 			NDI_RECEIVER_ADD.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_RECEIVER_ADD_OnPush_2, false ) );
 			COOKIE.OnSerialChange.Add( new InputChangeHandlerWrapper( COOKIE_OnChange_3, false ) );

@@ -101,9 +101,8 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVEROPTIONS
                 SplusExecutionContext __context__ = SplusThreadStartCode(__eventArgs__);
                 
                 __context__.SourceCodeLine = 83;
-                // The handler runs on push, so ENABLE_DEBUG.Value is 1 here in the normal case;
-                // releasing the input raises no event, so debugging is never turned off by this
-                // input.
+                // The handler runs on every change, so a push turns debugging on and a release
+                // turns it off.
                 MAGEWELL.pDebugging = (ushort)ENABLE_DEBUG  .Value;
                 
             }
@@ -167,7 +166,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVEROPTIONS
             Functions.Delay ( (int) ( 100 ) ) ; 
             __context__.SourceCodeLine = 100;
             // Debugging is forced on at startup whatever the ENABLE_DEBUG input holds; it stays on
-            // until ENABLE_DEBUG is next pushed and its value copied across.
+            // until ENABLE_DEBUG next changes and its value is copied across.
             MAGEWELL . pDebugging = (ushort) ( 1 ) ;
             __context__.SourceCodeLine = 102;
             // The host address comes from a fixed module parameter, so it is set once here and
@@ -212,9 +211,9 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVEROPTIONS
         m_ParameterList.Add( HOSTIP__Parameter__, HOSTIP );
         
         
-        // Only pushes are handled on the digital inputs and only changes on COOKIE; the other
+        // Pushes are handled on NDI_RECEIVER_OPTIONS, changes on ENABLE_DEBUG and COOKIE; the other
         // string inputs have no handler and are read only when NDI_RECEIVER_OPTIONS is pushed.
-        ENABLE_DEBUG.OnDigitalPush.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+        ENABLE_DEBUG.OnDigitalChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
         NDI_RECEIVER_OPTIONS.OnDigitalPush.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( NDI_RECEIVER_OPTIONS_OnPush_1, false ) );
         COOKIE.OnSerialChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( COOKIE_OnChange_2, false ) );
         _SplusNVRAM.PopulateCustomAttributeList( true );

@@ -76,7 +76,7 @@ namespace UserModule_PROCONVERTAES67_SINKAPPLY
         StringParameter HOSTIP;
         SplusNVRAM _SplusNVRAM;
         /// <summary>
-        /// On a push the input is already high, so pDebugging receives 1 here.
+        /// Runs on every change of the input, so pDebugging receives 1 on a push and 0 on a release.
         /// </summary>
         object ENABLE_DEBUG_OnPush_0(object __EventInfo__)
         
@@ -160,7 +160,7 @@ namespace UserModule_PROCONVERTAES67_SINKAPPLY
                 // before the library is configured.
                 Functions.Delay (  (int) ( 100 ) ) ; 
                 __context__.SourceCodeLine = 102;
-                // Debug output starts on regardless of ENABLE_DEBUG. A later ENABLE_DEBUG push
+                // Debug output starts on regardless of ENABLE_DEBUG. A later ENABLE_DEBUG change
                 // overwrites this value.
                 TALDEVAN . pDebugging = (ushort) ( 1 ) ; 
                 __context__.SourceCodeLine = 104;
@@ -260,7 +260,7 @@ namespace UserModule_PROCONVERTAES67_SINKAPPLY
             
             // The false flag is passed to every wrapper alike. Push handlers react only to rising
             // edges; COOKIE reacts to any serial change.
-            ENABLE_DEBUG.OnDigitalPush.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+            ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
             SINK_APPLY.OnDigitalPush.Add( new InputChangeHandlerWrapper( SINK_APPLY_OnPush_1, false ) );
             COOKIE.OnSerialChange.Add( new InputChangeHandlerWrapper( COOKIE_OnChange_2, false ) );
             // The NVRAM structure has no fields, so nothing is kept across restarts.

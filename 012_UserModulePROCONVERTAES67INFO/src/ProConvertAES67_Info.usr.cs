@@ -110,15 +110,15 @@ namespace UserModule_PROCONVERTAES67_INFO
             
         }
         
-    object ENABLE_DEBUG_OnPush_0 ( Object __EventInfo__ ) // Handles ENABLE_DEBUG.OnPush
+    object ENABLE_DEBUG_OnPush_0 ( Object __EventInfo__ ) // Handles ENABLE_DEBUG.OnChange
     {
         try
         {
             SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
             SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
             __context__.SourceCodeLine = 101;
-            // Only a push is handled, and on a push the input is high, so this sets pDebugging to
-            // 1. Nothing in this module turns it back off.
+            // Every change of the input is handled, so a push sets pDebugging to 1 and a release
+            // sets it back to 0.
             MAGEWELL.pDebugging = (ushort) ( ENABLE_DEBUG  .Value ) ; 
             
             
@@ -198,7 +198,7 @@ public override object FunctionMain (  object __obj__ )
         // Waits before configuring the library, so it isn't touched the moment the program starts.
         Functions.Delay ( (int) ( 100 ) ) ; 
         __context__.SourceCodeLine = 122;
-        // Debugging is forced on at startup regardless of the ENABLE_DEBUG input. Only the push
+        // Debugging is forced on at startup regardless of the ENABLE_DEBUG input. Only the change
         // handler changes it afterwards.
         MAGEWELL . pDebugging = (ushort) ( 1 ) ; 
         __context__.SourceCodeLine = 124;
@@ -280,7 +280,7 @@ public override void LogosSplusInitialize()
     
     // Handlers are attached only after every signal is created and registered, so none can fire on
     // a half-built module.
-    ENABLE_DEBUG.OnDigitalPush.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+    ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
     INFO.OnDigitalPush.Add( new InputChangeHandlerWrapper( INFO_OnPush_1, false ) );
     NTP_ENABLE_INPUT.OnDigitalPush.Add( new InputChangeHandlerWrapper( NTP_ENABLE_INPUT_OnPush_2, false ) );
     COOKIE.OnSerialChange.Add( new InputChangeHandlerWrapper( COOKIE_OnChange_3, false ) );

@@ -308,8 +308,8 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERINFO
             }
             
         /// <summary>
-        /// Passes the debug input level to the library flag. Because the handler is attached to the
-        /// push, the level read here is the one at the moment of the press.
+        /// Passes the debug input level to the library flag. The handler is attached to every
+        /// change, so the flag follows the press and the release.
         /// </summary>
         object ENABLE_DEBUG_OnPush_0 ( Object __Info__ )
         
@@ -1058,7 +1058,7 @@ public override object FunctionMain (  object __obj__ )
         Functions.Delay (  (int) ( 100 ) ) ; 
         __context__.SourceCodeLine = 456;
         // Debugging starts switched on regardless of the ENABLE_DEBUG input. The input only
-        // changes it on a later press.
+        // changes it on a later press or release.
         TALDEVAN . pDebugging = (ushort) ( 1 ) ; 
         __context__.SourceCodeLine = 457;
         FIRST = (ushort) ( 1 ) ; 
@@ -1350,7 +1350,7 @@ public override void LogosSplusInitialize()
     
     // The handlers are attached only after all signals exist, because they read and write outputs
     // created above.
-    ENABLE_DEBUG.OnDigitalPush.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+    ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
     NDI_RECEIVER_INFO.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_RECEIVER_INFO_OnPush_1, false ) );
     NDI_RECEIVER_ADD_AUTO.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_RECEIVER_ADD_AUTO_OnPush_2, false ) );
     NDI_RECEIVER_ADD_MANUAL.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_RECEIVER_ADD_MANUAL_OnPush_3, false ) );

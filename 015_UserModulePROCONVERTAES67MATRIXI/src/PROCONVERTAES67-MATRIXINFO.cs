@@ -797,7 +797,7 @@ public override object FunctionMain (  object __obj__ )
         // In S+, a Delay count is in hundredths of a second, so this waits 1 s before the first
         // call to the library.
         Functions.Delay ( (ushort) ( 100 ) ) ; 
-        // Debugging starts on no matter what the ENABLE_DEBUG input says. Only a later push of
+        // Debugging starts on no matter what the ENABLE_DEBUG input says. Only a later change of
         // that input changes it.
         TALDEVAN . pDebugging = (ushort) ( 1 ) ; 
         // Host address and callback are set before the first read, so the first poll already
@@ -1165,7 +1165,7 @@ public override void LogosSplusInitialize()
     m_StringInputList.Add( COOKIE__AnalogSerialInput__, COOKIE );
     
     
-    ENABLE_DEBUG.OnDigitalPush.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+    ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
     MATRIX_INFO.OnDigitalPush.Add( new InputChangeHandlerWrapper( MATRIX_INFO_OnPush_1, false ) );
     MATRIX_CLEAR.OnDigitalPush.Add( new InputChangeHandlerWrapper( MATRIX_CLEAR_OnPush_2, false ) );
     // The same handler is attached to every button; see MATRIX_SETTING_BY_INDEX_OnPush_3 for how

@@ -58,8 +58,8 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERFIND
                  
                  
                  	__context__.SourceCodeLine = 89;
-                // The switch's state is passed only on a push, so the value sent is the level seen
-                // when the push is handled.
+                // The switch's state is passed on every change, so the value sent is the level seen
+                // when the change is handled.
                 MAGEWELL . pDebugging  =  (ushort) ( ENABLE_DEBUG . Value ) ; 
                 
                  	
@@ -367,7 +367,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERFIND
             // The wait before setup runs first, ahead of any of the library settings below.
             Functions.Delay ( (ushort) ( 100 ) ) ; 
             __context__.SourceCodeLine = 205;
-            // Debugging starts on here whatever the debug input shows, until that input is pushed.
+            // Debugging starts on here whatever the debug input shows, until that input changes.
             MAGEWELL . pDebugging  =  (ushort) ( 1 ) ; 
             __context__.SourceCodeLine = 207;
             // The host address comes from a module parameter, so it is fixed for the life of the
@@ -458,7 +458,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERFIND
         m_ParameterList.Add( HOSTIP__Parameter__, HOSTIP );
         
         
-        ENABLE_DEBUG.OnDigitalPush.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+        ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
         NDI_RECEIVER_FIND.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_RECEIVER_FIND_OnPush_1, false ) );
         for( uint i = 0; i < 150; i++ )
             NDI_SOURCE_SELECT_BY_INDEX[i+1].OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_SOURCE_SELECT_BY_INDEX_OnPush_2, false ) );

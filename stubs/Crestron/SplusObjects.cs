@@ -83,6 +83,7 @@ namespace Crestron.Logos.SplusObjects
 
         public ushort Value { get; private set; }
         public InputChangeHandlerList OnDigitalPush { get; } = new InputChangeHandlerList();
+        public InputChangeHandlerList OnDigitalChange { get; } = new InputChangeHandlerList();
 
         public override void Drive(string value)
         {
@@ -90,6 +91,8 @@ namespace Crestron.Logos.SplusObjects
             Value = (ushort)(Functions.ParseNumber(value) != 0 ? 1 : 0);
             if (old == 0 && Value == 1)
                 OnDigitalPush.Fire(this);
+            if (old != Value)
+                OnDigitalChange.Fire(this);
         }
     }
 
