@@ -110,7 +110,7 @@ namespace UserModule_PROCONVERTAES67_INFO
             
         }
         
-    object ENABLE_DEBUG_OnPush_0 ( Object __EventInfo__ ) // Handles ENABLE_DEBUG.OnChange
+    object ENABLE_DEBUG_OnChange_0 ( Object __EventInfo__ ) // Handles ENABLE_DEBUG.OnChange
     {
         try
         {
@@ -280,7 +280,7 @@ public override void LogosSplusInitialize()
     
     // Handlers are attached only after every signal is created and registered, so none can fire on
     // a half-built module.
-    ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+    ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnChange_0, false ) );
     INFO.OnDigitalPush.Add( new InputChangeHandlerWrapper( INFO_OnPush_1, false ) );
     NTP_ENABLE_INPUT.OnDigitalPush.Add( new InputChangeHandlerWrapper( NTP_ENABLE_INPUT_OnPush_2, false ) );
     COOKIE.OnSerialChange.Add( new InputChangeHandlerWrapper( COOKIE_OnChange_3, false ) );

@@ -300,7 +300,7 @@ namespace UserModule_PROCONVERTAES67_MATRIXINFO
             
         }
         
-        object ENABLE_DEBUG_OnPush_0 ( Object __EventInfo__ )
+        object ENABLE_DEBUG_OnChange_0 ( Object __EventInfo__ )
         
             { 
             SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
@@ -1165,7 +1165,7 @@ public override void LogosSplusInitialize()
     m_StringInputList.Add( COOKIE__AnalogSerialInput__, COOKIE );
     
     
-    ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+    ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnChange_0, false ) );
     MATRIX_INFO.OnDigitalPush.Add( new InputChangeHandlerWrapper( MATRIX_INFO_OnPush_1, false ) );
     MATRIX_CLEAR.OnDigitalPush.Add( new InputChangeHandlerWrapper( MATRIX_CLEAR_OnPush_2, false ) );
     // The same handler is attached to every button; see MATRIX_SETTING_BY_INDEX_OnPush_3 for how

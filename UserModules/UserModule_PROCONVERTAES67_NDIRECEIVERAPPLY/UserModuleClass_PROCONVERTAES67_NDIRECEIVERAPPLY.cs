@@ -50,20 +50,20 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERAPPLY
 		private proConvertAES67Lib.MainProg MAGEWELL;
 		private Crestron.Logos.SplusObjects.StringParameter HOSTIP;
 		private SplusNVRAM _SplusNVRAM;
-		object ENABLE_DEBUG_OnPush_0 ( Object __EventInfo__ )
+		object ENABLE_DEBUG_OnChange_0 ( Object __EventInfo__ )
 		
 			{
-			SignalEventArgs args = (SignalEventArgs)__EventInfo__;
+			SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
 			try
 			{
-				SplusExecutionContext __context__ = SplusThreadStartCode(args);
+				SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
 				__context__.SourceCodeLine = 86;
 				// Runs on every change of the input, so releasing it clears debugging.
 				MAGEWELL . pDebugging = (ushort)( ENABLE_DEBUG  .Value ) ; 
 				
 			}
 			catch(System.Exception e) { ObjectCatchHandler(e); }
-			finally { ObjectFinallyHandler(args); }
+			finally { ObjectFinallyHandler(__SignalEventArg__); }
 			return this;
 			
 			}
@@ -71,10 +71,10 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERAPPLY
 		object NDI_RECEIVER_APPLY_OnPush_1 ( Object __EventInfo__ )
 		
 			{
-			SignalEventArgs args = (SignalEventArgs)__EventInfo__;
+			SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
 			try
 			{
-				SplusExecutionContext __context__ = SplusThreadStartCode(args);
+				SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
 				__context__.SourceCodeLine = 91;
 				// Only the last result code is kept on STATUS; the apply uses whatever the analog
 				// and string inputs hold at the moment of the push, so they must be set before
@@ -83,7 +83,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERAPPLY
 				
 			}
 			catch(System.Exception e) { ObjectCatchHandler(e); }
-			finally { ObjectFinallyHandler(args); }
+			finally { ObjectFinallyHandler(__SignalEventArg__); }
 			return this;
 			
 			}
@@ -91,10 +91,10 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERAPPLY
 		object NDI_RECEIVER_ADD_OnPush_2 ( Object __EventInfo__ )
 		
 			{
-			SignalEventArgs args = (SignalEventArgs)__EventInfo__;
+			SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
 			try
 			{
-				SplusExecutionContext __context__ = SplusThreadStartCode(args);
+				SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
 				
 				// Holds the id for the new receiver; it is 0 until assigned, and 0 is read as no
 				// id available.
@@ -156,7 +156,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERAPPLY
 				
 			}
 			catch(System.Exception e) { ObjectCatchHandler(e); }
-			finally { ObjectFinallyHandler(args); }
+			finally { ObjectFinallyHandler(__SignalEventArg__); }
 			return this;
 			
 			}
@@ -164,10 +164,10 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERAPPLY
 		object COOKIE_OnChange_3 ( Object __EventInfo__ )
 		
 			{
-			SignalEventArgs args = (SignalEventArgs)__EventInfo__;
+			SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
 			try
 			{
-				SplusExecutionContext __context__ = SplusThreadStartCode(args);
+				SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
 				__context__.SourceCodeLine = 124;
 				// Every change to the serial input replaces the session cookie, including a change
 				// to an empty string.
@@ -175,7 +175,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERAPPLY
 				
 			}
 			catch(System.Exception e) { ObjectCatchHandler(e); }
-			finally { ObjectFinallyHandler(args); }
+			finally { ObjectFinallyHandler(__SignalEventArg__); }
 			return this;
 			
 			}
@@ -261,7 +261,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERAPPLY
 			
 			// Only these four inputs raise events; the remaining inputs are read on demand when a
 			// push handler runs.
-			ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+			ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnChange_0, false ) );
 			NDI_RECEIVER_APPLY.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_RECEIVER_APPLY_OnPush_1, false ) );
 			NDI_RECEIVER_ADD.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_RECEIVER_ADD_OnPush_2, false ) );
 			COOKIE.OnSerialChange.Add( new InputChangeHandlerWrapper( COOKIE_OnChange_3, false ) );

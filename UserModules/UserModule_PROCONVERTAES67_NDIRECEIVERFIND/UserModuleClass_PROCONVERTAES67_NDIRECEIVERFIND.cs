@@ -48,7 +48,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERFIND
         private Crestron.Logos.SplusObjects.StringParameter HOSTIP;
         private SplusNVRAM _SplusNVRAM;
         
-        private object ENABLE_DEBUG_OnPush_0(Object __EventInfo__)
+        private object ENABLE_DEBUG_OnChange_0(Object __EventInfo__)
         {
             SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
             try
@@ -458,7 +458,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERFIND
         m_ParameterList.Add( HOSTIP__Parameter__, HOSTIP );
         
         
-        ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+        ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnChange_0, false ) );
         NDI_RECEIVER_FIND.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_RECEIVER_FIND_OnPush_1, false ) );
         for( uint i = 0; i < 150; i++ )
             NDI_SOURCE_SELECT_BY_INDEX[i+1].OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_SOURCE_SELECT_BY_INDEX_OnPush_2, false ) );

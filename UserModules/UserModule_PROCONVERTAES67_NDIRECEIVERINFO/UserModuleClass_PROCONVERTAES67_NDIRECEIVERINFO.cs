@@ -311,19 +311,19 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERINFO
         /// Passes the debug input level to the library flag. The handler is attached to every
         /// change, so the flag follows the press and the release.
         /// </summary>
-        object ENABLE_DEBUG_OnPush_0 ( Object __Info__ )
+        object ENABLE_DEBUG_OnChange_0 ( Object __EventInfo__ )
         
             { 
-            SignalEventArgs __args__ = (SignalEventArgs)__Info__;
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode(__args__);
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 __context__.SourceCodeLine = 167;
                 TALDEVAN . pDebugging = (ushort) ( ENABLE_DEBUG  .Value) ; 
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
-            finally { ObjectFinallyHandler(__args__); }
+            finally { ObjectFinallyHandler(__SignalEventArg__); }
             return this;
             
         }
@@ -332,13 +332,13 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERINFO
     /// Refresh button. Asks the library for receiver info and then shows as many rows as the
     /// current count. Row data itself arrives through NDIRECEIVERINFOFUNCTION.
     /// </summary>
-    object NDI_RECEIVER_INFO_OnPush_1 ( Object __Info__ )
+    object NDI_RECEIVER_INFO_OnPush_1 ( Object __EventInfo__ )
     
         { 
-        SignalEventArgs __args__ = (SignalEventArgs)__Info__;
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
         try
         {
-            SplusExecutionContext __context__ = SplusThreadStartCode(__args__);
+            SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
             ushort I = 0;
             
             __context__.SourceCodeLine = 173;
@@ -399,7 +399,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERINFO
             
         }
         catch(Exception e) { ObjectCatchHandler(e); }
-        finally { ObjectFinallyHandler(__args__); }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
         return this;
         
     }
@@ -408,13 +408,13 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERINFO
 /// Opens the add dialog for an automatically found receiver. This differs from the manual add only
 /// in the is-find flag, which is set to 1 here.
 /// </summary>
-object NDI_RECEIVER_ADD_AUTO_OnPush_2 ( Object __Info__ )
+object NDI_RECEIVER_ADD_AUTO_OnPush_2 ( Object __EventInfo__ )
 
     { 
-    SignalEventArgs __args__ = (SignalEventArgs)__Info__;
+    SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
     try
     {
-        SplusExecutionContext __context__ = SplusThreadStartCode(__args__);
+        SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         ushort I = 0;
         ushort TEMP_UID = 0;
         
@@ -539,7 +539,7 @@ object NDI_RECEIVER_ADD_AUTO_OnPush_2 ( Object __Info__ )
             
         }
         catch(Exception e) { ObjectCatchHandler(e); }
-        finally { ObjectFinallyHandler(__args__); }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
         return this;
         
     }
@@ -548,13 +548,13 @@ object NDI_RECEIVER_ADD_AUTO_OnPush_2 ( Object __Info__ )
 /// Opens the add dialog for a manually entered receiver. The is-find flag is set to 0, and all
 /// other defaults match the automatic add.
 /// </summary>
-object NDI_RECEIVER_ADD_MANUAL_OnPush_3 ( Object __Info__ )
+object NDI_RECEIVER_ADD_MANUAL_OnPush_3 ( Object __EventInfo__ )
 
     { 
-    SignalEventArgs __args__ = (SignalEventArgs)__Info__;
+    SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
     try
     {
-        SplusExecutionContext __context__ = SplusThreadStartCode(__args__);
+        SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         ushort I = 0;
         ushort TEMP_UID = 0;
         
@@ -668,7 +668,7 @@ object NDI_RECEIVER_ADD_MANUAL_OnPush_3 ( Object __Info__ )
             
         }
         catch(Exception e) { ObjectCatchHandler(e); }
-        finally { ObjectFinallyHandler(__args__); }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
         return this;
         
     }
@@ -677,13 +677,13 @@ object NDI_RECEIVER_ADD_MANUAL_OnPush_3 ( Object __Info__ )
 /// Loads the receiver for the pressed row into the apply fields for editing. The row number comes
 /// from whichever array element fired, converted to a zero-based library index.
 /// </summary>
-object NDI_RECEIVER_APPLY_BY_INDEX_OnPush_4 ( Object __Info__ )
+object NDI_RECEIVER_APPLY_BY_INDEX_OnPush_4 ( Object __EventInfo__ )
 
     { 
-    SignalEventArgs __args__ = (SignalEventArgs)__Info__;
+    SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
     try
     {
-        SplusExecutionContext __context__ = SplusThreadStartCode(__args__);
+        SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         ushort I = 0;
         
         __context__.SourceCodeLine = 317;
@@ -693,19 +693,19 @@ object NDI_RECEIVER_APPLY_BY_INDEX_OnPush_4 ( Object __Info__ )
         __context__.SourceCodeLine = 319;
         // Each getter takes the same index (pressed row - 1). For example, pressing row 5 reads
         // library entry 4.
-        UID_APPLY_OUTPUT  .UpdateValue ( TALDEVAN . sNdiReceiverGetUid ( (ushort)( Functions.GetLastModifiedArrayIndex( __args__ ) - 1 ) )  ) ; 
+        UID_APPLY_OUTPUT  .UpdateValue ( TALDEVAN . sNdiReceiverGetUid ( (ushort)( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) - 1 ) )  ) ; 
         __context__.SourceCodeLine = 320;
-        ENABLE_APPLY_OUTPUT . Value = (ushort) ( TALDEVAN.sNdiReceiverGetEnable( (ushort)( Functions.GetLastModifiedArrayIndex( __args__ ) - 1 )) ) ; 
+        ENABLE_APPLY_OUTPUT . Value = (ushort) ( TALDEVAN.sNdiReceiverGetEnable( (ushort)( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) - 1 )) ) ; 
         __context__.SourceCodeLine = 321;
-        IS_FIND_APPLY_OUTPUT . Value = (ushort) ( TALDEVAN.sNdiReceiverGetIsFind( (ushort)( Functions.GetLastModifiedArrayIndex( __args__ ) - 1 )) ) ; 
+        IS_FIND_APPLY_OUTPUT . Value = (ushort) ( TALDEVAN.sNdiReceiverGetIsFind( (ushort)( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) - 1 )) ) ; 
         __context__.SourceCodeLine = 322;
-        ALIAS_APPLY_OUTPUT  .UpdateValue ( TALDEVAN . sNdiReceiverGetAlias ( (ushort)( Functions.GetLastModifiedArrayIndex( __args__ ) - 1 ) )  ) ; 
+        ALIAS_APPLY_OUTPUT  .UpdateValue ( TALDEVAN . sNdiReceiverGetAlias ( (ushort)( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) - 1 ) )  ) ; 
         __context__.SourceCodeLine = 323;
-        NDI_NAME_APPLY_OUTPUT  .UpdateValue ( TALDEVAN . sNdiReceiverGetNdiName ( (ushort)( Functions.GetLastModifiedArrayIndex( __args__ ) - 1 ) )  ) ; 
+        NDI_NAME_APPLY_OUTPUT  .UpdateValue ( TALDEVAN . sNdiReceiverGetNdiName ( (ushort)( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) - 1 ) )  ) ; 
         __context__.SourceCodeLine = 324;
-        URL_APPLY_OUTPUT  .UpdateValue ( TALDEVAN . sNdiReceiverGetUrl ( (ushort)( Functions.GetLastModifiedArrayIndex( __args__ ) - 1 ) )  ) ; 
+        URL_APPLY_OUTPUT  .UpdateValue ( TALDEVAN . sNdiReceiverGetUrl ( (ushort)( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) - 1 ) )  ) ; 
         __context__.SourceCodeLine = 325;
-        AUDIO_STANDARD_APPLY_OUTPUT . Value = (ushort) ( TALDEVAN.sNdiReceiverGetAudioStandard( (ushort)( Functions.GetLastModifiedArrayIndex( __args__ ) - 1 )) ) ; 
+        AUDIO_STANDARD_APPLY_OUTPUT . Value = (ushort) ( TALDEVAN.sNdiReceiverGetAudioStandard( (ushort)( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) - 1 )) ) ; 
         __context__.SourceCodeLine = 326;
         // Mirrors the stored standard onto the SMPTE and EBU indicators. Any value other than 0 or
         // 1 clears both indicators.
@@ -739,9 +739,9 @@ object NDI_RECEIVER_APPLY_BY_INDEX_OnPush_4 ( Object __Info__ )
             }
             
         __context__.SourceCodeLine = 341;
-        BUFFER_DURATION_APPLY_OUTPUT . Value = (ushort) ( TALDEVAN.sNdiReceiverGetBufferDuration( (ushort)( Functions.GetLastModifiedArrayIndex( __args__ ) - 1 )) ) ; 
+        BUFFER_DURATION_APPLY_OUTPUT . Value = (ushort) ( TALDEVAN.sNdiReceiverGetBufferDuration( (ushort)( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) - 1 )) ) ; 
         __context__.SourceCodeLine = 342;
-        HEADROOM_DB_APPLY_OUTPUT  .UpdateValue ( TALDEVAN . sNdiReceiverGetHeadroomDb ( (ushort)( Functions.GetLastModifiedArrayIndex( __args__ ) - 1 ) )  ) ; 
+        HEADROOM_DB_APPLY_OUTPUT  .UpdateValue ( TALDEVAN . sNdiReceiverGetHeadroomDb ( (ushort)( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) - 1 ) )  ) ; 
         __context__.SourceCodeLine = 343;
         // Edit mode: the inverse of the add handlers' panel flags.
         ADD_VISIBLE . Value = (ushort) ( 0 ) ; 
@@ -797,7 +797,7 @@ object NDI_RECEIVER_APPLY_BY_INDEX_OnPush_4 ( Object __Info__ )
             
         }
         catch(Exception e) { ObjectCatchHandler(e); }
-        finally { ObjectFinallyHandler(__args__); }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
         return this;
         
     }
@@ -807,13 +807,13 @@ object NDI_RECEIVER_APPLY_BY_INDEX_OnPush_4 ( Object __Info__ )
 /// changes nothing. It keeps the two indicators mutually exclusive and sets the pending standard to
 /// 0.
 /// </summary>
-object SMPTE_INPUT_OnPush_5 ( Object __Info__ )
+object SMPTE_INPUT_OnPush_5 ( Object __EventInfo__ )
 
     { 
-    SignalEventArgs __args__ = (SignalEventArgs)__Info__;
+    SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
     try
     {
-        SplusExecutionContext __context__ = SplusThreadStartCode(__args__);
+        SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         __context__.SourceCodeLine = 370;
         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( SMPTE_OUTPUT .Value == 0 ))  ) ) 
             { 
@@ -828,7 +828,7 @@ object SMPTE_INPUT_OnPush_5 ( Object __Info__ )
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
-    finally { ObjectFinallyHandler(__args__); }
+    finally { ObjectFinallyHandler(__SignalEventArg__); }
     return this;
     
 }
@@ -837,13 +837,13 @@ object SMPTE_INPUT_OnPush_5 ( Object __Info__ )
 /// EBU choice in the dialog. This is the mirror of the SMPTE handler and sets the pending standard
 /// to 1.
 /// </summary>
-object EBU_INPUT_OnPush_6 ( Object __Info__ )
+object EBU_INPUT_OnPush_6 ( Object __EventInfo__ )
 
     { 
-    SignalEventArgs __args__ = (SignalEventArgs)__Info__;
+    SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
     try
     {
-        SplusExecutionContext __context__ = SplusThreadStartCode(__args__);
+        SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         __context__.SourceCodeLine = 379;
         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( EBU_OUTPUT .Value == 0 ))  ) ) 
             { 
@@ -858,7 +858,7 @@ object EBU_INPUT_OnPush_6 ( Object __Info__ )
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
-    finally { ObjectFinallyHandler(__args__); }
+    finally { ObjectFinallyHandler(__SignalEventArg__); }
     return this;
     
 }
@@ -867,19 +867,19 @@ object EBU_INPUT_OnPush_6 ( Object __Info__ )
 /// Deletes the receiver shown on the pressed row. It identifies the receiver by the UID text
 /// currently shown in that row, not by its index, so a blank row sends an empty UID.
 /// </summary>
-object NDI_RECEIVER_DELETE_BY_INDEX_OnPush_7 ( Object __Info__ )
+object NDI_RECEIVER_DELETE_BY_INDEX_OnPush_7 ( Object __EventInfo__ )
 
     { 
-    SignalEventArgs __args__ = (SignalEventArgs)__Info__;
+    SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
     try
     {
-        SplusExecutionContext __context__ = SplusThreadStartCode(__args__);
+        SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         ushort I = 0;
         
         __context__.SourceCodeLine = 389;
         // If the delete call fails, STATUS keeps that result and the list is neither refreshed nor
         // hidden.
-        STATUS . Value = (ushort) ( TALDEVAN.sNdiReceiverDel( UID_OUTPUT[ Functions.GetLastModifiedArrayIndex( __args__ ) ] .ToString()) ) ; 
+        STATUS . Value = (ushort) ( TALDEVAN.sNdiReceiverDel( UID_OUTPUT[ Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ] .ToString()) ) ; 
         __context__.SourceCodeLine = 390;
         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( STATUS  .Value == 0 ))  ) ) 
             { 
@@ -938,7 +938,7 @@ object NDI_RECEIVER_DELETE_BY_INDEX_OnPush_7 ( Object __Info__ )
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
-    finally { ObjectFinallyHandler(__args__); }
+    finally { ObjectFinallyHandler(__SignalEventArg__); }
     return this;
     
 }
@@ -948,18 +948,18 @@ object NDI_RECEIVER_DELETE_BY_INDEX_OnPush_7 ( Object __Info__ )
 /// currently shows, so the displayed flag has to be in step with the library for the toggle to go
 /// the right way.
 /// </summary>
-object NDI_RECEIVER_ENABLE_BY_INDEX_OnPush_8 ( Object __Info__ )
+object NDI_RECEIVER_ENABLE_BY_INDEX_OnPush_8 ( Object __EventInfo__ )
 
     { 
-    SignalEventArgs __args__ = (SignalEventArgs)__Info__;
+    SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
     try
     {
-        SplusExecutionContext __context__ = SplusThreadStartCode(__args__);
+        SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         ushort I = 0;
         
         __context__.SourceCodeLine = 419;
         // Example: if row 3 shows enabled (1), the call passes index 2 with a value of 0.
-        STATUS . Value = (ushort) ( TALDEVAN.sNdiReceiverEnable( (ushort)( Functions.GetLastModifiedArrayIndex( __args__ ) - 1 ) , (ushort)( Functions.Not( ENABLE_OUTPUT[ Functions.GetLastModifiedArrayIndex( __args__ ) ] .Value ) ) ) ) ; 
+        STATUS . Value = (ushort) ( TALDEVAN.sNdiReceiverEnable( (ushort)( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) - 1 ) , (ushort)( Functions.Not( ENABLE_OUTPUT[ Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ] .Value ) ) ) ) ; 
         __context__.SourceCodeLine = 420;
         // On success the list is reloaded so the row shows the new state. On failure STATUS keeps
         // the enable call's result.
@@ -1019,7 +1019,7 @@ object NDI_RECEIVER_ENABLE_BY_INDEX_OnPush_8 ( Object __Info__ )
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
-    finally { ObjectFinallyHandler(__args__); }
+    finally { ObjectFinallyHandler(__SignalEventArg__); }
     return this;
     
 }
@@ -1027,19 +1027,19 @@ object NDI_RECEIVER_ENABLE_BY_INDEX_OnPush_8 ( Object __Info__ )
 /// <summary>
 /// Forwards every change of the cookie string, up to 256 characters, to the library for API calls.
 /// </summary>
-object COOKIE_OnChange_9 ( Object __Info__ )
+object COOKIE_OnChange_9 ( Object __EventInfo__ )
 
     { 
-    SignalEventArgs __args__ = (SignalEventArgs)__Info__;
+    SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
     try
     {
-        SplusExecutionContext __context__ = SplusThreadStartCode(__args__);
+        SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         __context__.SourceCodeLine = 448;
         TALDEVAN.sSetApiCookie( COOKIE .ToSimplSharpString() ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
-    finally { ObjectFinallyHandler(__args__); }
+    finally { ObjectFinallyHandler(__SignalEventArg__); }
     return this;
     
 }
@@ -1350,7 +1350,7 @@ public override void LogosSplusInitialize()
     
     // The handlers are attached only after all signals exist, because they read and write outputs
     // created above.
-    ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+    ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnChange_0, false ) );
     NDI_RECEIVER_INFO.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_RECEIVER_INFO_OnPush_1, false ) );
     NDI_RECEIVER_ADD_AUTO.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_RECEIVER_ADD_AUTO_OnPush_2, false ) );
     NDI_RECEIVER_ADD_MANUAL.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_RECEIVER_ADD_MANUAL_OnPush_3, false ) );

@@ -92,13 +92,13 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVEROPTIONS
         const uint HOSTIP__Parameter__ = 10;
         const uint STATUS__AnalogSerialOutput__ = 0;
         
-        object ENABLE_DEBUG_OnPush_0(object __EventInfo__)
+        object ENABLE_DEBUG_OnChange_0(object __EventInfo__)
         
         { 
-            SignalEventArgs __eventArgs__ = (SignalEventArgs)__EventInfo__;
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode(__eventArgs__);
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 
                 __context__.SourceCodeLine = 83;
                 // The handler runs on every change, so a push turns debugging on and a release
@@ -107,7 +107,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVEROPTIONS
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
-            finally { ObjectFinallyHandler( __eventArgs__ ); }
+            finally { ObjectFinallyHandler( __SignalEventArg__ ); }
             return this;
             
         }
@@ -115,10 +115,10 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVEROPTIONS
     object NDI_RECEIVER_OPTIONS_OnPush_1(object __EventInfo__)
     
         { 
-            SignalEventArgs __eventArgs__ = (SignalEventArgs)__EventInfo__;
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode(__eventArgs__);
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 
                 __context__.SourceCodeLine = 88;
                 // The three string inputs are read at the moment of the push, so they must already
@@ -128,7 +128,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVEROPTIONS
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
-            finally { ObjectFinallyHandler( __eventArgs__ ); }
+            finally { ObjectFinallyHandler( __SignalEventArg__ ); }
             return this;
             
         }
@@ -136,10 +136,10 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVEROPTIONS
     object COOKIE_OnChange_2(object __EventInfo__)
     
         { 
-            SignalEventArgs __eventArgs__ = (SignalEventArgs)__EventInfo__;
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode(__eventArgs__);
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 
                 __context__.SourceCodeLine = 93;
                 // The cookie is forwarded on every change, including a change to an empty string,
@@ -148,7 +148,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVEROPTIONS
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
-            finally { ObjectFinallyHandler( __eventArgs__ ); }
+            finally { ObjectFinallyHandler( __SignalEventArg__ ); }
             return this;
             
         }
@@ -213,7 +213,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVEROPTIONS
         
         // Pushes are handled on NDI_RECEIVER_OPTIONS, changes on ENABLE_DEBUG and COOKIE; the other
         // string inputs have no handler and are read only when NDI_RECEIVER_OPTIONS is pushed.
-        ENABLE_DEBUG.OnDigitalChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+        ENABLE_DEBUG.OnDigitalChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( ENABLE_DEBUG_OnChange_0, false ) );
         NDI_RECEIVER_OPTIONS.OnDigitalPush.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( NDI_RECEIVER_OPTIONS_OnPush_1, false ) );
         COOKIE.OnSerialChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( COOKIE_OnChange_2, false ) );
         _SplusNVRAM.PopulateCustomAttributeList( true );

@@ -81,7 +81,7 @@ namespace UserModule_PROCONVERTAES67_NDISENDERAPPLY
         /// Handlers share one pattern: start the execution context, do the work, route any
         /// exception to ObjectCatchHandler, and always release the event in the finally block.
         /// </summary>
-        object ENABLE_DEBUG_OnPush_0(Object __EventInfo__)
+        object ENABLE_DEBUG_OnChange_0(Object __EventInfo__)
         
             {
             Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__EventInfo__;
@@ -349,7 +349,7 @@ namespace UserModule_PROCONVERTAES67_NDISENDERAPPLY
         
         // Only these four signals raise events; the other inputs are just read when apply or add
         // is pushed.
-        ENABLE_DEBUG.OnDigitalChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+        ENABLE_DEBUG.OnDigitalChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( ENABLE_DEBUG_OnChange_0, false ) );
         NDI_SENDER_APPLY.OnDigitalPush.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( NDI_SENDER_APPLY_OnPush_1, false ) );
         NDI_SENDER_ADD.OnDigitalPush.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( NDI_SENDER_ADD_OnPush_2, false ) );
         COOKIE.OnSerialChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( COOKIE_OnChange_3, false ) );

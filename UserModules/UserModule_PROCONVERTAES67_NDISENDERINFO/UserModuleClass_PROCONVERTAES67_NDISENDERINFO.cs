@@ -573,7 +573,7 @@ namespace UserModule_PROCONVERTAES67_NDISENDERINFO
             m_ParameterList.Add( SERIALNUMBER__Parameter__, SERIALNUMBER );
             
             
-            ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+            ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnChange_0, false ) );
             NDI_SENDER_INFO.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_SENDER_INFO_OnPush_1, false ) );
             NDI_SENDER_ADD.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_SENDER_ADD_OnPush_2, false ) );
             // All four apply inputs share one handler. The handler tells them apart with
@@ -832,7 +832,7 @@ namespace UserModule_PROCONVERTAES67_NDISENDERINFO
         /// Passes the debug input level to the library. FunctionMain forces debugging on at
         /// start-up, so this input only matters once it has changed.
         /// </summary>
-        object ENABLE_DEBUG_OnPush_0 ( Object __EventInfo__ )
+        object ENABLE_DEBUG_OnChange_0 ( Object __EventInfo__ )
         
             { 
             SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;

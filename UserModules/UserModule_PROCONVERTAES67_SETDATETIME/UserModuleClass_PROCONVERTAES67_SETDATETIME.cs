@@ -47,13 +47,13 @@ namespace UserModule_PROCONVERTAES67_SETDATETIME
         
         SplusNVRAM _SplusNVRAM;
         
-        object ENABLE_DEBUG_OnPush_0 ( Object __EventInfo__ )
+        object ENABLE_DEBUG_OnChange_0 ( Object __EventInfo__ )
         
             { 
-            SignalEventArgs __SignalEventArgs__ = (SignalEventArgs)__EventInfo__;
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArgs__);
+                SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__);
                 __context__.SourceCodeLine = 80;
                 // Runs on every change of the input, so a push copies 1 and a release copies 0.
                 TALDEVAN . pDebugging = (ushort) ( ENABLE_DEBUG  .Value ) ; 
@@ -61,7 +61,7 @@ namespace UserModule_PROCONVERTAES67_SETDATETIME
                 }
             
             catch ( System.Exception __e__ ) { ObjectCatchHandler ( __e__ ) ; }
-            finally { ObjectFinallyHandler ( __SignalEventArgs__ ) ; }
+            finally { ObjectFinallyHandler ( __SignalEventArg__ ) ; }
             return this;
             
             }
@@ -69,10 +69,10 @@ namespace UserModule_PROCONVERTAES67_SETDATETIME
         object SET_DATE_TIME_OnPush_1 ( Object __EventInfo__ )
         
             { 
-            SignalEventArgs __SignalEventArgs__ = (SignalEventArgs)__EventInfo__;
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArgs__);
+                SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__);
                 __context__.SourceCodeLine = 84;
                 // The NTP switch and both server strings are only sampled here on the push, so
                 // changing them has no effect until the next trigger; the library's return value
@@ -83,7 +83,7 @@ namespace UserModule_PROCONVERTAES67_SETDATETIME
                 }
             
             catch ( System.Exception __e__ ) { ObjectCatchHandler ( __e__ ) ; }
-            finally { ObjectFinallyHandler ( __SignalEventArgs__ ) ; }
+            finally { ObjectFinallyHandler ( __SignalEventArg__ ) ; }
             return this;
             
             }
@@ -91,10 +91,10 @@ namespace UserModule_PROCONVERTAES67_SETDATETIME
         object COOKIE_OnChange_2 ( Object __EventInfo__ )
         
             { 
-            SignalEventArgs __SignalEventArgs__ = (SignalEventArgs)__EventInfo__;
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArgs__);
+                SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__);
                 __context__.SourceCodeLine = 89;
                 // Fires on every serial change, including an empty string, so clearing the input
                 // also clears the cookie passed to the library.
@@ -103,7 +103,7 @@ namespace UserModule_PROCONVERTAES67_SETDATETIME
                 }
             
             catch ( System.Exception __e__ ) { ObjectCatchHandler ( __e__ ) ; }
-            finally { ObjectFinallyHandler ( __SignalEventArgs__ ) ; }
+            finally { ObjectFinallyHandler ( __SignalEventArg__ ) ; }
             return this;
             
             }
@@ -183,7 +183,7 @@ namespace UserModule_PROCONVERTAES67_SETDATETIME
              
              // NTP_ENABLE_INPUT, the server inputs and TIME_INPUT get no handlers; they are read
              // only when SET_DATE_TIME is pushed.
-             ENABLE_DEBUG.OnDigitalChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+             ENABLE_DEBUG.OnDigitalChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( ENABLE_DEBUG_OnChange_0, false ) );
              SET_DATE_TIME.OnDigitalPush.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( SET_DATE_TIME_OnPush_1, false ) );
              COOKIE.OnSerialChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( COOKIE_OnChange_2, false ) );
              

@@ -30,13 +30,13 @@ namespace UserModule_PROCONVERTAES67_SETDEVICENAME
         StringParameter HOSTIP;
         SplusNVRAM _SplusNVRAM;
         
-        object ENABLE_DEBUG_OnPush_0 ( Object __EventInfo__ )
+        object ENABLE_DEBUG_OnChange_0 ( Object __EventInfo__ )
         
             {
-            SignalEventArgs Data = (SignalEventArgs)__EventInfo__;
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode (Data);
+                SplusExecutionContext __context__ = SplusThreadStartCode (__SignalEventArg__);
                 __context__.SourceCodeLine = 79;
                 // Copies the input's current level on every change, so a rising edge writes 1 and
                 // a falling edge 0.
@@ -44,7 +44,7 @@ namespace UserModule_PROCONVERTAES67_SETDEVICENAME
                 
                 }
                 catch(Exception e) { ObjectCatchHandler(e); }
-                finally { ObjectFinallyHandler(Data); }
+                finally { ObjectFinallyHandler(__SignalEventArg__); }
             return this;
             
             
@@ -53,10 +53,10 @@ namespace UserModule_PROCONVERTAES67_SETDEVICENAME
     object SET_DEVICE_NAME_OnPush_1 ( Object __EventInfo__ )
     
         { 
-        SignalEventArgs Data = (SignalEventArgs)__EventInfo__;
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
         try
         {
-            SplusExecutionContext __context__ = SplusThreadStartCode (Data);
+            SplusExecutionContext __context__ = SplusThreadStartCode (__SignalEventArg__);
             __context__.SourceCodeLine = 83;
             // The result of sSetDeviceName is cast to ushort and driven straight onto STATUS, so
             // whatever the library returns becomes the reported status; a negative or oversized
@@ -65,7 +65,7 @@ namespace UserModule_PROCONVERTAES67_SETDEVICENAME
         
         }
             catch(Exception e) { ObjectCatchHandler(e); }
-            finally { ObjectFinallyHandler(Data); }
+            finally { ObjectFinallyHandler(__SignalEventArg__); }
         return this;
         
     }
@@ -73,10 +73,10 @@ namespace UserModule_PROCONVERTAES67_SETDEVICENAME
     object COOKIE_OnChange_2 ( Object __EventInfo__ )
     
         { 
-        SignalEventArgs Data = (SignalEventArgs)__EventInfo__;
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
         try
         {
-            SplusExecutionContext __context__ = SplusThreadStartCode (Data);
+            SplusExecutionContext __context__ = SplusThreadStartCode (__SignalEventArg__);
             __context__.SourceCodeLine = 88;
             // Runs on every change of COOKIE, including a change to an empty string, and passes
             // the value on unchanged.
@@ -84,7 +84,7 @@ namespace UserModule_PROCONVERTAES67_SETDEVICENAME
         
         }
             catch(Exception e) { ObjectCatchHandler(e); }
-            finally { ObjectFinallyHandler(Data); }
+            finally { ObjectFinallyHandler(__SignalEventArg__); }
         return this;
         
     }
@@ -145,7 +145,7 @@ public override void LogosSplusInitialize()
     
     // The debug input and the cookie act on any change of their value; the rename fires only on
     // a push, not on release.
-    ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+    ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnChange_0, false ) );
     SET_DEVICE_NAME.OnDigitalPush.Add( new InputChangeHandlerWrapper( SET_DEVICE_NAME_OnPush_1, false ) );
     COOKIE.OnSerialChange.Add( new InputChangeHandlerWrapper( COOKIE_OnChange_2, false ) );
     

@@ -78,15 +78,15 @@ namespace UserModule_PROCONVERTAES67_SINKAPPLY
         /// <summary>
         /// Runs on every change of the input, so pDebugging receives 1 on a push and 0 on a release.
         /// </summary>
-        object ENABLE_DEBUG_OnPush_0(object __EventInfo__)
+        object ENABLE_DEBUG_OnChange_0(object __EventInfo__)
         
             { 
-            SignalEventArgs __eInfo__ = (SignalEventArgs) __EventInfo__;
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs) __EventInfo__;
             // ObjectCatchHandler stops an exception from escaping to the event dispatcher.
             // ObjectFinallyHandler must run on every path to end the S+ thread started above.
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode(__eInfo__);
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 // SourceCodeLine records the matching SIMPL+ source line, so runtime errors point
                 // back to that file.
                 __context__.SourceCodeLine = 85;
@@ -94,7 +94,7 @@ namespace UserModule_PROCONVERTAES67_SINKAPPLY
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
-            finally { ObjectFinallyHandler(__eInfo__); }
+            finally { ObjectFinallyHandler(__SignalEventArg__); }
             return this;
             
         }
@@ -106,10 +106,10 @@ namespace UserModule_PROCONVERTAES67_SINKAPPLY
     object SINK_APPLY_OnPush_1(object __EventInfo__)
         
             { 
-            SignalEventArgs __eInfo__ = (SignalEventArgs) __EventInfo__;
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs) __EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode(__eInfo__);
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 __context__.SourceCodeLine = 90;
                 // The result is cast to ushort, so any value outside 0..65535 wraps before it
                 // reaches STATUS. The argument order must match the sSinkApply parameter list,
@@ -119,7 +119,7 @@ namespace UserModule_PROCONVERTAES67_SINKAPPLY
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
-            finally { ObjectFinallyHandler(__eInfo__); }
+            finally { ObjectFinallyHandler(__SignalEventArg__); }
             return this;
             
         }
@@ -131,10 +131,10 @@ namespace UserModule_PROCONVERTAES67_SINKAPPLY
     object COOKIE_OnChange_2(object __EventInfo__)
         
             { 
-            SignalEventArgs __eInfo__ = (SignalEventArgs) __EventInfo__;
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs) __EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode(__eInfo__);
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 __context__.SourceCodeLine = 95;
                 // ToSimplSharpString converts the SIMPL+ string to a .NET string using the
                 // module's encoding.
@@ -142,7 +142,7 @@ namespace UserModule_PROCONVERTAES67_SINKAPPLY
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
-            finally { ObjectFinallyHandler(__eInfo__); }
+            finally { ObjectFinallyHandler(__SignalEventArg__); }
             return this;
             
         }
@@ -260,7 +260,7 @@ namespace UserModule_PROCONVERTAES67_SINKAPPLY
             
             // The false flag is passed to every wrapper alike. Push handlers react only to rising
             // edges; COOKIE reacts to any serial change.
-            ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+            ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnChange_0, false ) );
             SINK_APPLY.OnDigitalPush.Add( new InputChangeHandlerWrapper( SINK_APPLY_OnPush_1, false ) );
             COOKIE.OnSerialChange.Add( new InputChangeHandlerWrapper( COOKIE_OnChange_2, false ) );
             // The NVRAM structure has no fields, so nothing is kept across restarts.

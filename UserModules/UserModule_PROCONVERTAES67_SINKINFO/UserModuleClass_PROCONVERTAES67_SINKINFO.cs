@@ -354,7 +354,7 @@ namespace UserModule_PROCONVERTAES67_SINKINFO
             }
         }
 
-        object ENABLE_DEBUG_OnPush_0(Object __EventInfo__)
+        object ENABLE_DEBUG_OnChange_0(Object __EventInfo__)
         {
             SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
             try
@@ -1620,7 +1620,7 @@ namespace UserModule_PROCONVERTAES67_SINKINFO
 
             // Every element of an input array shares one handler, which tells the elements apart
             // by GetLastModifiedArrayIndex.
-            ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+            ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnChange_0, false ) );
 
             SINK_INFO.OnDigitalPush.Add( new InputChangeHandlerWrapper( SINK_INFO_OnPush_1, false ) );
 

@@ -52,12 +52,12 @@ namespace UserModule_PROCONVERTAES67_SOURCEAPPLY
         private StringParameter HOSTIP;
         private SplusNVRAM _SplusNVRAM;
         
-        private object ENABLE_DEBUG_OnPush_0(Object __EventInfo__)
+        private object ENABLE_DEBUG_OnChange_0(Object __EventInfo__)
         { 
-            SignalEventArgs __eventInfo__ = (SignalEventArgs)__EventInfo__;
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
             try
             {
-                Crestron.Logos.SplusObjects.SplusExecutionContext __context__ = SplusThreadStartCode(__eventInfo__);
+                Crestron.Logos.SplusObjects.SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 
             
             __context__.SourceCodeLine = 85;
@@ -69,16 +69,16 @@ namespace UserModule_PROCONVERTAES67_SOURCEAPPLY
         
         }
         catch (Exception __exception__) { ObjectCatchHandler(__exception__); }
-        finally { ObjectFinallyHandler(__eventInfo__); }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
         return this;
     }
 
  object SOURCE_APPLY_OnPush_1 ( Object __EventInfo__ )
  { 
-    SignalEventArgs __eventInfo__ = (SignalEventArgs)__EventInfo__;
+    SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
     try
     {
-        Crestron.Logos.SplusObjects.SplusExecutionContext __context__ = SplusThreadStartCode(__eventInfo__);
+        Crestron.Logos.SplusObjects.SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         
     
     __context__.SourceCodeLine = 90;
@@ -90,17 +90,17 @@ namespace UserModule_PROCONVERTAES67_SOURCEAPPLY
     
 }
 catch (Exception __exception__) { ObjectCatchHandler(__exception__); }
- finally { ObjectFinallyHandler(__eventInfo__); }
+ finally { ObjectFinallyHandler(__SignalEventArg__); }
 return this;
 
 }
 
 object COOKIE_OnChange_2 ( Object __EventInfo__ )
 { 
-    SignalEventArgs __eventInfo__ = (SignalEventArgs)__EventInfo__;
+    SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
     try
     {
-        Crestron.Logos.SplusObjects.SplusExecutionContext __context__ = SplusThreadStartCode(__eventInfo__);
+        Crestron.Logos.SplusObjects.SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         
     
     __context__.SourceCodeLine = 95;
@@ -111,7 +111,7 @@ object COOKIE_OnChange_2 ( Object __EventInfo__ )
     
 }
 catch (Exception __exception__) { ObjectCatchHandler(__exception__); }
- finally { ObjectFinallyHandler(__eventInfo__); }
+ finally { ObjectFinallyHandler(__SignalEventArg__); }
 return this;
 
 }
@@ -204,7 +204,7 @@ public override object FunctionMain (  object __obj__ )
         // Only three events are wired. ENABLE_INPUT, TTL_INPUT and the other stream fields have no
         // handlers and are read only when SOURCE_APPLY is pushed, so changing them alone sends
         // nothing.
-        ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+        ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnChange_0, false ) );
         SOURCE_APPLY.OnDigitalPush.Add( new InputChangeHandlerWrapper( SOURCE_APPLY_OnPush_1, false ) );
         COOKIE.OnSerialChange.Add( new InputChangeHandlerWrapper( COOKIE_OnChange_2, false ) );
         

@@ -184,7 +184,7 @@ namespace UserModule_PROCONVERTAES67_SOURCEINFO
             
             } 
             
-        object ENABLE_DEBUG_OnPush_0 ( Object __EventInfo__ )
+        object ENABLE_DEBUG_OnChange_0 ( Object __EventInfo__ )
         
             { 
             Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__EventInfo__;
@@ -949,7 +949,7 @@ namespace UserModule_PROCONVERTAES67_SOURCEINFO
         SERIALNUMBER = new Crestron.Logos.SplusObjects.StringParameter( SERIALNUMBER__Parameter__, this );
         m_ParameterList.Add( SERIALNUMBER__Parameter__, SERIALNUMBER );
         
-        ENABLE_DEBUG.OnDigitalChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+        ENABLE_DEBUG.OnDigitalChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( ENABLE_DEBUG_OnChange_0, false ) );
         SOURCE_INFO.OnDigitalPush.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( SOURCE_INFO_OnPush_1, false ) );
         SOURCE_ADD.OnDigitalPush.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( SOURCE_ADD_OnPush_2, false ) );
         // All eight select inputs share one handler, which finds the pressed row through

@@ -141,7 +141,7 @@ namespace UserModule_PROCONVERTAES67_USERS
         finally { ObjectFinallyHandler(); }
         }
         
-    object ENABLE_DEBUG_OnPush_0 ( Object __EventInfo__ )
+    object ENABLE_DEBUG_OnChange_0 ( Object __EventInfo__ )
     
         { 
         SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
@@ -656,7 +656,7 @@ public override void LogosSplusInitialize()
     m_ParameterList.Add( HOSTIP__Parameter__, HOSTIP );
     
     
-    ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnPush_0, false ) );
+    ENABLE_DEBUG.OnDigitalChange.Add( new InputChangeHandlerWrapper( ENABLE_DEBUG_OnChange_0, false ) );
     GET_USERS.OnDigitalPush.Add( new InputChangeHandlerWrapper( GET_USERS_OnPush_1, false ) );
     ADD_USER.OnDigitalPush.Add( new InputChangeHandlerWrapper( ADD_USER_OnPush_2, false ) );
     CHANGE_PASSWORD.OnDigitalPush.Add( new InputChangeHandlerWrapper( CHANGE_PASSWORD_OnPush_3, false ) );
