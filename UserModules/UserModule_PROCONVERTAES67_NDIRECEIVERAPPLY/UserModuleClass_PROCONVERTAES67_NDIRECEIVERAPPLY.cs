@@ -98,7 +98,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERAPPLY
 				
 				// Holds the id for the new receiver; it is 0 until assigned, and 0 is read as no
 				// id available.
-				ushort _SplusNameSpace_NVAR_ = 0;
+				ushort NEW_UID = 0;
 				
 				
 				__context__.SourceCodeLine = 97;
@@ -109,12 +109,12 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERAPPLY
 				if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( STATUS  .Value == 0 ) )  ) ) 
 					{
 					__context__.SourceCodeLine = 100;
-					_SplusNameSpace_NVAR_ = (ushort) ( MAGEWELL.sGetNdiReceiverNewUid() ) ; 
+					NEW_UID = (ushort) ( MAGEWELL.sGetNdiReceiverNewUid() ) ; 
 					__context__.SourceCodeLine = 101;
 					// A new id of 0 is treated as no id available: STATUS stays 0 from the info
 					// request and no receiver is applied, so a 0 here does not mean the add
 					// succeeded.
-					if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNameSpace_NVAR_ > 0 ) )  ) ) 
+					if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( NEW_UID > 0 ) )  ) ) 
 						{
 						__context__.SourceCodeLine = 103;
 						// With search requested, the new receiver is applied only after the search
@@ -137,7 +137,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERAPPLY
 									// The new id is passed as its decimal text, e.g. 7 becomes
 									// "7", so the same apply call serves both adding a receiver
 									// and updating one whose id comes from UID_APPLY_INPUT.
-									STATUS  .Value = (ushort) ( MAGEWELL.sNdiReceiverApply( Functions.ItoA( (int)( _SplusNameSpace_NVAR_ ) ) .ToString() , (ushort)( ENABLE_APPLY_INPUT  .Value ), (ushort)( IS_FIND_APPLY_INPUT  .Value ), ALIAS_APPLY_INPUT  .ToString() , NDI_NAME_APPLY_INPUT  .ToString() , URL_APPLY_INPUT  .ToString() , (ushort)( AUDIO_STANDARD_APPLY_INPUT  .UshortValue ) , (ushort)( BUFFER_DURATION_APPLY_INPUT  .UshortValue ) , HEADROOM_DB_APPLY_INPUT  .ToString() ) ) ; 
+									STATUS  .Value = (ushort) ( MAGEWELL.sNdiReceiverApply( Functions.ItoA( (int)( NEW_UID ) ) .ToString() , (ushort)( ENABLE_APPLY_INPUT  .Value ), (ushort)( IS_FIND_APPLY_INPUT  .Value ), ALIAS_APPLY_INPUT  .ToString() , NDI_NAME_APPLY_INPUT  .ToString() , URL_APPLY_INPUT  .ToString() , (ushort)( AUDIO_STANDARD_APPLY_INPUT  .UshortValue ) , (ushort)( BUFFER_DURATION_APPLY_INPUT  .UshortValue ) , HEADROOM_DB_APPLY_INPUT  .ToString() ) ) ; 
 									}
 								
 								}
@@ -146,7 +146,7 @@ namespace UserModule_PROCONVERTAES67_NDIRECEIVERAPPLY
 						else 
 							{
 							__context__.SourceCodeLine = 116;
-							STATUS  .Value = (ushort) ( MAGEWELL.sNdiReceiverApply( Functions.ItoA( (int)( _SplusNameSpace_NVAR_ ) ) .ToString() , (ushort)( ENABLE_APPLY_INPUT  .Value ), (ushort)( IS_FIND_APPLY_INPUT  .Value ), ALIAS_APPLY_INPUT  .ToString() , NDI_NAME_APPLY_INPUT  .ToString() , URL_APPLY_INPUT  .ToString() , (ushort)( AUDIO_STANDARD_APPLY_INPUT  .UshortValue ) , (ushort)( BUFFER_DURATION_APPLY_INPUT  .UshortValue ) , HEADROOM_DB_APPLY_INPUT  .ToString() ) ) ; 
+							STATUS  .Value = (ushort) ( MAGEWELL.sNdiReceiverApply( Functions.ItoA( (int)( NEW_UID ) ) .ToString() , (ushort)( ENABLE_APPLY_INPUT  .Value ), (ushort)( IS_FIND_APPLY_INPUT  .Value ), ALIAS_APPLY_INPUT  .ToString() , NDI_NAME_APPLY_INPUT  .ToString() , URL_APPLY_INPUT  .ToString() , (ushort)( AUDIO_STANDARD_APPLY_INPUT  .UshortValue ) , (ushort)( BUFFER_DURATION_APPLY_INPUT  .UshortValue ) , HEADROOM_DB_APPLY_INPUT  .ToString() ) ) ; 
 							}
 						
 						}

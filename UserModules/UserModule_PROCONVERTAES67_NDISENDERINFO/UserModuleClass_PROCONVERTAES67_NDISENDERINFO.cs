@@ -577,8 +577,8 @@ namespace UserModule_PROCONVERTAES67_NDISENDERINFO
             NDI_SENDER_INFO.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_SENDER_INFO_OnPush_1, false ) );
             NDI_SENDER_ADD.OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_SENDER_ADD_OnPush_2, false ) );
             // All four apply inputs share one handler. The handler tells them apart with
-            // GetLastModifiedArrayIndex, which returns 1 to 4.
-            for( uint i = 0; i < 4; i++ )
+            // GetLastModifiedArrayIndex, which returns 1 to MAX_NDI_SENDER.
+            for( uint i = 0; i < MAX_NDI_SENDER; i++ )
                 NDI_SENDER_APPLY_BY_INDEX[i+1].OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_SENDER_APPLY_BY_INDEX_OnPush_3, false ) );
                 
             SMPTE_INPUT.OnDigitalPush.Add( new InputChangeHandlerWrapper( SMPTE_INPUT_OnPush_4, false ) );
@@ -595,10 +595,10 @@ namespace UserModule_PROCONVERTAES67_NDISENDERINFO
             ENABLE_LOGO_INPUT.OnDigitalPush.Add( new InputChangeHandlerWrapper( ENABLE_LOGO_INPUT_OnPush_15, false ) );
             // Like apply, the delete and enable inputs each share one handler per group and are
             // told apart by their array index.
-            for( uint i = 0; i < 4; i++ )
+            for( uint i = 0; i < MAX_NDI_SENDER; i++ )
                 NDI_SENDER_DELETE_BY_INDEX[i+1].OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_SENDER_DELETE_BY_INDEX_OnPush_16, false ) );
                 
-            for( uint i = 0; i < 4; i++ )
+            for( uint i = 0; i < MAX_NDI_SENDER; i++ )
                 NDI_SENDER_ENABLE_BY_INDEX[i+1].OnDigitalPush.Add( new InputChangeHandlerWrapper( NDI_SENDER_ENABLE_BY_INDEX_OnPush_17, false ) );
                 
             // The library gets the cookie on every change, so it always uses the latest value sent
@@ -928,10 +928,10 @@ object NDI_SENDER_ADD_OnPush_2 ( Object __EventInfo__ )
     try
     { 
     SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-    CrestronString _UID;
-        _UID  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 256, this );
+    CrestronString NAME;
+        NAME  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 256, this );
         
-        ushort _NEW_UID = 0;
+        ushort NEW_UID = 0;
         ushort _CNT = 0;
         
         
@@ -942,23 +942,23 @@ object NDI_SENDER_ADD_OnPush_2 ( Object __EventInfo__ )
             { 
             __context__.SourceCodeLine = 237;
             // Uses the SERIALNUMBER parameter as the base for the default sender name.
-            _UID  .UpdateValue ( SERIALNUMBER  ) ; 
+            NAME  .UpdateValue ( SERIALNUMBER  ) ; 
             __context__.SourceCodeLine = 238;
-            _NEW_UID = (ushort) ( MAGEWELL.sGetNdiSenderNewUid() ) ; 
+            NEW_UID = (ushort) ( MAGEWELL.sGetNdiSenderNewUid() ) ; 
             __context__.SourceCodeLine = 239;
-            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _NEW_UID > 0 ))  ) ) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( NEW_UID > 0 ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 241;
                 // Default name is the serial, an underscore, then the new uid in decimal. For
-                // example, serial "X1" with uid 5 gives "X1_5". _UID holds at most 256 characters.
-                _UID  .UpdateValue ( _UID + "_" + Functions.ItoA( (int)( _NEW_UID ) )  ) ; 
+                // example, serial "X1" with uid 5 gives "X1_5". NAME holds at most 256 characters.
+                NAME  .UpdateValue ( NAME + "_" + Functions.ItoA( (int)( NEW_UID ) )  ) ; 
                 __context__.SourceCodeLine = 243;
                 // The uid output gets only the number, not the name built from the serial.
-                UID_APPLY_OUTPUT  .UpdateValue ( Functions.ItoA (  (int) ( _NEW_UID ) )  ) ; 
+                UID_APPLY_OUTPUT  .UpdateValue ( Functions.ItoA (  (int) ( NEW_UID ) )  ) ; 
                 __context__.SourceCodeLine = 244;
                 ENABLE_APPLY_OUTPUT  .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 245;
-                NDI_NAME_APPLY_OUTPUT  .UpdateValue ( _UID  ) ; 
+                NDI_NAME_APPLY_OUTPUT  .UpdateValue ( NAME  ) ; 
                 __context__.SourceCodeLine = 246;
                 GROUP_APPLY_OUTPUT  .UpdateValue ( "public"  ) ; 
                 __context__.SourceCodeLine = 247;

@@ -301,7 +301,7 @@ namespace UserModule_PROCONVERTAES67_SOURCEINFO
                 CrestronString NAME;
                 NAME  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 256, this );
                 
-                ushort IP = 0;
+                ushort NEW_UID = 0;
                 ushort LOOP = 0;
                 
                 
@@ -315,20 +315,20 @@ namespace UserModule_PROCONVERTAES67_SOURCEINFO
                     // below. For example, serial "ABC" and UID 3 give "ABC_3".
                     NAME  .UpdateValue ( SERIALNUMBER  ) ; 
                     __context__.SourceCodeLine = 192;
-                    IP = (ushort) ( TALDEVAN.sGetNewUid() ) ; 
+                    NEW_UID = (ushort) ( TALDEVAN.sGetNewUid() ) ; 
                     __context__.SourceCodeLine = 193;
                     // A UID of 0 means no new UID was issued, so nothing is applied. The
                     // visibility refresh below still runs with the old count.
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( IP > 0 ))  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( NEW_UID > 0 ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 195;
-                        NAME  .UpdateValue ( NAME + "_" + Functions.ItoA (  (int) ( IP ) )  ) ; 
+                        NAME  .UpdateValue ( NAME + "_" + Functions.ItoA (  (int) ( NEW_UID ) )  ) ; 
                         __context__.SourceCodeLine = 196;
                         // The new source takes the UID just issued as its identity and "<serial
                         // number>_<uid>" as its name, with a random destination address from the
                         // library, port 5004 and fixed format values. Changing the literal
                         // arguments changes every source this module creates.
-                        STATUS.Value = (ushort) ( TALDEVAN.sSourceApply( Functions.ItoA (  (int) ( IP ) ) .ToString() , NAME .ToString() , (ushort)( 0 ) , TALDEVAN.sGetRandomIp() .ToString() , (ushort)( 5004 ) , "96" , "L24" , "2" , (ushort)( 15 ) , "EF" ) ) ; 
+                        STATUS.Value = (ushort) ( TALDEVAN.sSourceApply( Functions.ItoA (  (int) ( NEW_UID ) ) .ToString() , NAME .ToString() , (ushort)( 0 ) , TALDEVAN.sGetRandomIp() .ToString() , (ushort)( 5004 ) , "96" , "L24" , "2" , (ushort)( 15 ) , "EF" ) ) ; 
                         __context__.SourceCodeLine = 197;
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( STATUS.Value == 0 ))  ) ) 
                             { 
