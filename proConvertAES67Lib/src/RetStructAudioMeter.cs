@@ -27,7 +27,7 @@ namespace proConvertAES67Lib
         public UacTx uacTx;
 
         [JsonProperty(PropertyName = "uac-rx")]
-        public UaxRx uacRx;
+        public UacRx uacRx;
 
         [JsonProperty(PropertyName = "live-tx")]
         public LiveTx liveTx;

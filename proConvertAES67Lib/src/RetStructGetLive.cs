@@ -16,7 +16,7 @@ namespace proConvertAES67Lib
     /// <summary>
     /// Holds the channel count only, as a string.
     /// </summary>
-    public class UaxRx
+    public class UacRx
     {
         [JsonProperty(PropertyName = "channel-num")]
         public string channelNum;
