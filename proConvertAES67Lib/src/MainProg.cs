@@ -6024,26 +6024,16 @@ namespace proConvertAES67Lib
         {
             try
             {
-                string respString;
                 // Every authenticated call carries the cookie "sid=<apiCookie>;userId=<username>".
                 // An empty apiCookie still produces the header, just with an empty sid.
-                Dictionary<string, string> _headers = new Dictionary<string, string>
+                Dictionary<string, string> headers = new Dictionary<string, string>
                 {
                     {"Cookie",  "sid=" + apiCookie + ";userId=" + username}
                 };
 
                 // Null from the transport means no usable response. Every caller maps null to
                 // progError.
-                respString = trigHttpPost(method, body, _headers);
-
-                if (respString != null)
-                {
-                    return respString;
-                }
-                else
-                {
-                    return null;
-                }
+                return trigHttpPost(method, body, headers);
             }
             catch (Exception e)
             {
@@ -6056,14 +6046,11 @@ namespace proConvertAES67Lib
         {
             try
             {
-                string respString;
                 string url = string.Format("http://{0}{1}", hostIp, method);
 
                 // Exceptions from HttpHelper are caught here and turned into null. This way,
                 // network faults never reach the public s* methods as exceptions.
-                respString = HttpHelper.HttpPost(url, body, headers);
-
-                return respString;
+                return HttpHelper.HttpPost(url, body, headers);
             }
             catch (Exception e)
             {
@@ -6118,8 +6105,7 @@ namespace proConvertAES67Lib
         {
             // Returns the current session id, which is empty before a successful login or after a
             // failed one.
-            SimplSharpString cookie = apiCookie;
-            return cookie;
+            return apiCookie;
         }
 
         /// <summary>
