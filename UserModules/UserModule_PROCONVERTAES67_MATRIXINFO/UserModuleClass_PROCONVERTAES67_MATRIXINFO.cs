@@ -1,9 +1,6 @@
 using System;
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
-
-using Crestron.Logos.SplusObjects;
-using Crestron.Logos.SplusLibrary;
 using Crestron.SimplSharp;                          	// For Basic SIMPL# Classes
 using Crestron.SimplSharp.CrestronXml;
 using Crestron.SimplSharp.CrestronXmlLinq;

@@ -4,7 +4,6 @@ using Crestron.SimplSharpPro;                       	// For Basic SIMPL#Pro clas
 using Crestron.SimplSharpPro.CrestronThread;        	// For Threading
 using Crestron.SimplSharpPro.Diagnostics;		    	// For System Monitoring
 using Crestron.SimplSharpPro.DeviceSupport;         	// For Generic Device Support
-using Crestron.SimplSharp;
 using Crestron.SimplSharp.Reflection;
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;

@@ -1973,7 +1973,7 @@ public override Object FunctionMain (  Object __obj__ )
     MAGEWELL . pDebugging = (ushort) ( 1 ) ; 
     __context__.SourceCodeLine = 628;
     // The host must be set before the first sNdiSenderInfo call in the loop below.
-    MAGEWELL . pHostIp = (string)HOSTIP  .ToString() ; 
+    MAGEWELL . pHostIp = HOSTIP  .ToString() ; 
     __context__.SourceCodeLine = 629;
     // FIRST is set before the callback is registered, so the first callback always finds it
     // nonzero.
