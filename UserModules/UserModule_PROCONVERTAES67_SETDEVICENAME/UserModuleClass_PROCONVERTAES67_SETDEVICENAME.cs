@@ -100,7 +100,7 @@ public override object FunctionMain (  object __obj__ )
         Functions.Delay (  (int) ( 100 ) ) ; 
         __context__.SourceCodeLine = 95;
         // Debugging is forced on at every start, whatever ENABLE_DEBUG holds; the input only
-        // changes it on a later change.
+        // changes it on a later press or release.
         MAGEWELL . pDebugging = (ushort) ( 1 ) ; 
         __context__.SourceCodeLine = 97;
         // The host address comes from the HOSTIP parameter and is set once here; changing it needs
